@@ -106,8 +106,8 @@ namespace CalriBex
 			catch
 			{
 				// The title keeps only the part of the OS version string after its first 20
-				// characters.
-				MessageBox.Show(keyvalue.ToLower() + ": Unable to contact the key validation service. A connection to the internet is required to activate Excel QuanoRex." ,"Excel QuanoRex License Error v" + MyAddin.PUVersion + MyAddin.bitness + (System.Environment.OSVersion.ToString()).Substring(20,System.Environment.OSVersion.ToString().Length - 20));
+				// characters, none where it is shorter.
+				MessageBox.Show(keyvalue.ToLower() + ": Unable to contact the key validation service. A connection to the internet is required to activate Excel QuanoRex." ,"Excel QuanoRex License Error v" + MyAddin.PUVersion + MyAddin.bitness + (System.Environment.OSVersion.ToString()).Substring(Math.Min(20, System.Environment.OSVersion.ToString().Length)));
 			};
 
 				
@@ -128,7 +128,7 @@ namespace CalriBex
 			// Every failed attempt blocks the calling thread for ten seconds before the message
 			// appears.
 			Thread.Sleep(10000);
-			MessageBox.Show("The license key you have provided is not valid.","QuanoRex License Error v" + MyAddin.PUVersion + MyAddin.bitness + (System.Environment.OSVersion.ToString()).Substring(20,System.Environment.OSVersion.ToString().Length - 20));
+			MessageBox.Show("The license key you have provided is not valid.","QuanoRex License Error v" + MyAddin.PUVersion + MyAddin.bitness + (System.Environment.OSVersion.ToString()).Substring(Math.Min(20, System.Environment.OSVersion.ToString().Length)));
 			return "Key not Accepted";
 		};
 	}

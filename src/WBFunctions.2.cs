@@ -365,6 +365,10 @@ namespace CalriBex
         #endregion
 
         #region pwrADDRESSPART
+        // A US address: a PO box or a street with an optional unit, then city, state and ZIP code,
+        // separated by commas, as in "123 Main St Apt 4, Springfield, IL 62704".
+        private const string addresspattern = @"^\s*(?:(?<pob>P\.?\s*O\.?\s*Box\s+\d+)|(?<street>\d+\s+[^,]+?)(?:\s+(?<unit>(?:Apt|Apartment|Suite|Ste|Unit|#)\.?\s*\w+))?)\s*,\s*(?<city>[^,]+?)\s*,\s*(?<state>[A-Z]{2})\s+(?<zip>\d{5}(?:-\d{4})?)\s*$";
+
         [ExcelFunction(Description = "pwrADDRESSPART will return the requested element from the supplied Address.", Category = "QuanoRex", HelpTopic = "https://help.example/help-support/excel-function-reference/excel-text-analyzer/pwraddresspart/")]
         public static object pwrADDRESSPART(
             [ExcelArgument(Description = "the value from which AddressPartRequested will be extracted")] string Text,

@@ -53,6 +53,12 @@ namespace CalriBex
                     }
                     else
                     {
+                        // A reference names its sheet through xlSheetNm, as the caller's does above.
+                        if (Value is ExcelReference)
+                        {
+                            string strsheetName = (string)XlCall.Excel(XlCall.xlSheetNm, Value);
+                            Value = strsheetName.Substring(strsheetName.IndexOf("]") + 1);
+                        }
                         var iii = 0;
                         for (iii = 0; iii < actualSheets.Length; iii++)
                         {

@@ -58,7 +58,7 @@ namespace CalriBex
 
 				if (width < 2 || width > 5)
 				{
-					width = 2;
+					width = 3;
 				}
 
 				double relevance;
@@ -137,7 +137,7 @@ namespace CalriBex
 
 				if (width < 2 || width > 5)
 				{
-					width = 2;
+					width = 3;
 				}
 
 				double relevance = 0;
@@ -493,7 +493,7 @@ namespace CalriBex
 						baseunits = (original / 4) * 3.785411784;
 						break;
 					case "QTD":
-						baseunits = ((original / 67.200625) / 231) * 3.785411784;
+						baseunits = ((original * 67.200625) / 231) * 3.785411784;
 						break;
 					case "GAL":
 						baseunits = original * 3.785411784;
