@@ -234,6 +234,11 @@ namespace CalriBex.Example
             }
             if (result is double || result is float)
             {
+                // Excel-DNA hands a number that is not finite to Excel as #NUM!.
+                if (double.IsNaN(Convert.ToDouble(result)) || double.IsInfinity(Convert.ToDouble(result)))
+                {
+                    return Show(ExcelError.ExcelErrorNum);
+                }
                 return Convert.ToDouble(result).ToString("G15", CultureInfo.InvariantCulture);
             }
             if (result is ExcelEmpty || result is ExcelMissing)

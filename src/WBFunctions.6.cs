@@ -47,9 +47,9 @@ namespace CalriBex
             object retval;
             if ((!expired) | (licensed))
             {
-                // Arguments of 1 or below are rejected with #NUM! before the logarithm is taken,
+                // Arguments from -1 to 1 are rejected with #NUM! before the logarithm is taken,
                 // so the ratio below is always positive.
-                if (number <= 1) { return ExcelError.ExcelErrorNum; }
+                if (Math.Abs(number) <= 1) { return ExcelError.ExcelErrorNum; }
                 try
                 {
                     // acoth(x) = ln((x+1)/(x-1)) / 2. Example: x = 3 gives ln(4/2)/2 = ln 2 / 2,
@@ -395,7 +395,7 @@ namespace CalriBex
                         // nothing for it.
                         if (number == 0)
                         {
-                            retThe = "";
+                            retThe = "0";
                             for (mlI = 1; mlI < min_length; mlI++)
                             {
                                 retThe = retThe + "0";
@@ -726,10 +726,10 @@ namespace CalriBex
                                 sb.Append("+");
                             }
                         }
-                        sb.Append(result.Imaginary.ToString());
                         // The suffix is copied from the input's last character, so "i" or "j" is
-                        // kept as the caller wrote it.
-                        sb.Append(iNumber[iNumber.Length - 1]);
+                        // kept as the caller wrote it. A zero imaginary part is left out, and a
+                        // result of zero is "0".
+                        sb.Append(result.Imaginary != 0 ? result.Imaginary.ToString() + iNumber[iNumber.Length - 1] : result.Real != 0 ? "" : "0");
                         return sb.ToString();
                     }
                     return ExcelError.ExcelErrorValue;
@@ -766,8 +766,7 @@ namespace CalriBex
                                 sb.Append("+");
                             }
                         }
-                        sb.Append(result.Imaginary.ToString());
-                        sb.Append(iNumber[iNumber.Length - 1]);
+                        sb.Append(result.Imaginary != 0 ? result.Imaginary.ToString() + iNumber[iNumber.Length - 1] : result.Real != 0 ? "" : "0");
                         return sb.ToString();
                     }
                     return ExcelError.ExcelErrorValue;
@@ -804,8 +803,7 @@ namespace CalriBex
                                 sb.Append("+");
                             }
                         }
-                        sb.Append(result.Imaginary.ToString());
-                        sb.Append(iNumber[iNumber.Length - 1]);
+                        sb.Append(result.Imaginary != 0 ? result.Imaginary.ToString() + iNumber[iNumber.Length - 1] : result.Real != 0 ? "" : "0");
                         return sb.ToString();
                     }
                     return ExcelError.ExcelErrorValue;
@@ -842,8 +840,7 @@ namespace CalriBex
                                 sb.Append("+");
                             }
                         }
-                        sb.Append(result.Imaginary.ToString());
-                        sb.Append(iNumber[iNumber.Length - 1]);
+                        sb.Append(result.Imaginary != 0 ? result.Imaginary.ToString() + iNumber[iNumber.Length - 1] : result.Real != 0 ? "" : "0");
                         return sb.ToString();
                     }
                     return ExcelError.ExcelErrorValue;
@@ -880,8 +877,7 @@ namespace CalriBex
                                 sb.Append("+");
                             }
                         }
-                        sb.Append(result.Imaginary.ToString());
-                        sb.Append(iNumber[iNumber.Length - 1]);
+                        sb.Append(result.Imaginary != 0 ? result.Imaginary.ToString() + iNumber[iNumber.Length - 1] : result.Real != 0 ? "" : "0");
                         return sb.ToString();
                     }
                     return ExcelError.ExcelErrorValue;
@@ -919,8 +915,7 @@ namespace CalriBex
                                 sb.Append("+");
                             }
                         }
-                        sb.Append(result.Imaginary.ToString());
-                        sb.Append(iNumber[iNumber.Length - 1]);
+                        sb.Append(result.Imaginary != 0 ? result.Imaginary.ToString() + iNumber[iNumber.Length - 1] : result.Real != 0 ? "" : "0");
                         return sb.ToString();
                     }
                     return ExcelError.ExcelErrorValue;
@@ -956,8 +951,7 @@ namespace CalriBex
                                 sb.Append("+");
                             }
                         }
-                        sb.Append(result.Imaginary.ToString());
-                        sb.Append(iNumber[iNumber.Length - 1]);
+                        sb.Append(result.Imaginary != 0 ? result.Imaginary.ToString() + iNumber[iNumber.Length - 1] : result.Real != 0 ? "" : "0");
                         return sb.ToString();
                     }
                     return ExcelError.ExcelErrorValue;
@@ -993,8 +987,7 @@ namespace CalriBex
                                 sb.Append("+");
                             }
                         }
-                        sb.Append(result.Imaginary.ToString());
-                        sb.Append(iNumber[iNumber.Length - 1]);
+                        sb.Append(result.Imaginary != 0 ? result.Imaginary.ToString() + iNumber[iNumber.Length - 1] : result.Real != 0 ? "" : "0");
                         return sb.ToString();
                     }
                     return ExcelError.ExcelErrorValue;
@@ -1149,6 +1142,39 @@ namespace CalriBex
             {
                 return ExcelError.ExcelErrorName;
             }
+        }
+
+        // n! for pwrCOMBINA and pwrBINOM.DIST.RANGE; 0! and 1! are 1. Past 20! a long overflows,
+        // and the checked product throws into the callers' catch.
+        private static long Factorial(long number)
+        {
+            long result = 1;
+            for (long i = 2; i <= number; i++)
+            {
+                result = checked(result * i);
+            }
+            return result;
+        }
+
+        // The real and imaginary parts of a complex number in Excel's text forms: "3+4i", "3-4j",
+        // "-2.5i", "i", "-j", "7". Null when the text is not one.
+        private static double[] ComplexNumberCoefficients(string text)
+        {
+            const string number = @"(?:\d+\.?\d*|\.\d+)(?:[eE][+-]?\d+)?";
+            System.Text.RegularExpressions.Match match = System.Text.RegularExpressions.Regex.Match(text ?? "",
+                "^(?:(?<real>[+-]?" + number + ")(?:(?<imaginary>[+-](?:" + number + ")?)[ij])?|(?<imaginary>[+-]?(?:" + number + ")?)[ij])$");
+            if (!match.Success)
+            {
+                return null;
+            }
+            string real = match.Groups["real"].Value;
+            string imaginary = match.Groups["imaginary"].Success ? match.Groups["imaginary"].Value : "0";
+            if (imaginary == "" || imaginary == "+" || imaginary == "-")
+            {
+                imaginary += "1";
+            }
+            System.Globalization.CultureInfo invariant = System.Globalization.CultureInfo.InvariantCulture;
+            return new[] { real == "" ? 0 : double.Parse(real, invariant), double.Parse(imaginary, invariant) };
         }
     }
 }
