@@ -810,5 +810,86 @@ namespace CalriBex
                 return (ExcelError.ExcelErrorRef);
             }
         }
+
+        // The mean of the cells, skipping ExcelEmpty ones as pwrSKEW.P's loop does.
+        private static double pwrAVERAGE(object[,] DataArray)
+        {
+            double[] values = DataArray.Cast<object>().Where(cell => !(cell is ExcelEmpty)).Select(cell => (double)cell).ToArray();
+            return values.Sum() / values.Length;
+        }
+
+        // The standard deviation of the same cells: of the population when population is true,
+        // else of a sample.
+        private static double pwrSTDEV(object[,] DataArray, bool population)
+        {
+            double mean = pwrAVERAGE(DataArray);
+            double[] values = DataArray.Cast<object>().Where(cell => !(cell is ExcelEmpty)).Select(cell => (double)cell).ToArray();
+            return Math.Sqrt(values.Sum(value => (value - mean) * (value - mean)) / (population ? values.Length : values.Length - 1));
+        }
+
+        // The error function: its Maclaurin series below 3, else 1 less the continued fraction of
+        // erfc; odd, so erf(-x) = -erf(x).
+        private static double Erf(double x)
+        {
+            if (x < 0)
+            {
+                return -Erf(-x);
+            }
+            if (x < 3)
+            {
+                double term = x;
+                double sum = x;
+                for (int n = 1; Math.Abs(term) > 1e-17 * sum; n++)
+                {
+                    term *= -x * x / n;
+                    sum += term / (2 * n + 1);
+                }
+                return 2 / Math.Sqrt(Math.PI) * sum;
+            }
+            double fraction = 0;
+            for (int k = 60; k >= 1; k--)
+            {
+                fraction = k / 2.0 / (x + fraction);
+            }
+            return 1 - Math.Exp(-x * x) / Math.Sqrt(Math.PI) / (x + fraction);
+        }
+
+        // The text of each node the XPath selects, one a row, in document order. XML that does not
+        // parse, or an XPath that selects nothing, throws.
+        private static object[,] pwrPARSEXML(string XMLString, string XPath)
+        {
+            System.Xml.XmlDocument document = new System.Xml.XmlDocument();
+            document.LoadXml(XMLString);
+            System.Xml.XmlNodeList nodes = document.SelectNodes(XPath);
+            if (nodes.Count == 0)
+            {
+                throw new ArgumentException("The XPath selects no node: " + XPath);
+            }
+            object[,] rows = new object[nodes.Count, 1];
+            for (int i = 0; i < nodes.Count; i++)
+            {
+                rows[i, 0] = nodes[i].InnerText;
+            }
+            return rows;
+        }
+
+        // The body of the service's answer to a GET; a failed request throws.
+        private static string pwrFETCHXMLVIAGET(string WebServiceURL)
+        {
+            using (System.Net.WebClient client = new System.Net.WebClient())
+            {
+                return client.DownloadString(WebServiceURL);
+            }
+        }
+
+        // The body of the service's answer to POSTData sent as a form; a failed request throws.
+        private static string pwrFETCHXMLVIAPOST(string WebServiceURL, string POSTData)
+        {
+            using (System.Net.WebClient client = new System.Net.WebClient())
+            {
+                client.Headers[System.Net.HttpRequestHeader.ContentType] = "application/x-www-form-urlencoded";
+                return client.UploadString(WebServiceURL, POSTData);
+            }
+        }
     }
 }
