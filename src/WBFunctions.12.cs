@@ -1595,5 +1595,48 @@ namespace CalriBex
             }            
         }
         #endregion
+
+        /// <summary>
+        /// Sets matrix[layer, row, col] to whether range[row, col] meets criteria, as Excel's *IFS
+        /// criteria read: an optional operator (=, <>, <, <=, >, >=), then a number, compared with
+        /// the numeric cells, or text, compared without regard to case and with * and ? as
+        /// wildcards for = and <>. An empty criterion matches blank cells. A range of another
+        /// shape than the matrix's layers throws.
+        /// </summary>
+        private static void evaluateMatchArray(int layer, string criteria, object[,] range, ref bool[,,] matrix)
+        {
+            if (range.GetLength(0) != matrix.GetLength(1) || range.GetLength(1) != matrix.GetLength(2))
+            {
+                throw new System.ArgumentException("The criteria range differs in shape from the first criteria range.");
+            }
+            string op = new[] { "<>", "<=", ">=", "=", "<", ">" }.FirstOrDefault(o => criteria.StartsWith(o)) ?? "";
+            string value = criteria.Substring(op.Length);
+            double number;
+            bool numeric = double.TryParse(value, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.CurrentCulture, out number);
+            System.Text.RegularExpressions.Regex pattern = new System.Text.RegularExpressions.Regex(
+                "^" + System.Text.RegularExpressions.Regex.Escape(value).Replace("\\*", ".*").Replace("\\?", ".") + "$",
+                System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Singleline);
+            for (int row = 0; row < range.GetLength(0); row++)
+            {
+                for (int col = 0; col < range.GetLength(1); col++)
+                {
+                    object cell = range[row, col];
+                    bool comparable = numeric ? cell is double : cell is string;
+                    int order = !comparable ? 0 : numeric ? ((double)cell).CompareTo(number)
+                        : string.Compare((string)cell, value, System.StringComparison.CurrentCultureIgnoreCase);
+                    bool equal = numeric ? comparable && order == 0
+                        : value == "" ? cell is ExcelEmpty || "".Equals(cell) : comparable && pattern.IsMatch((string)cell);
+                    switch (op)
+                    {
+                        case "<>": matrix[layer, row, col] = !equal; break;
+                        case "<": matrix[layer, row, col] = comparable && order < 0; break;
+                        case "<=": matrix[layer, row, col] = comparable && order <= 0; break;
+                        case ">": matrix[layer, row, col] = comparable && order > 0; break;
+                        case ">=": matrix[layer, row, col] = comparable && order >= 0; break;
+                        default: matrix[layer, row, col] = equal; break;
+                    }
+                }
+            }
+        }
     }
 }
