@@ -8,7 +8,7 @@ namespace CalriBex.Tests
 {
     public class FunctionTests
     {
-        private static double Number(string shown)
+        internal static double Number(string shown)
         {
             return double.Parse(shown, CultureInfo.InvariantCulture);
         }

@@ -1,16 +1,11 @@
-using System.Globalization;
 using Xunit;
 using static CalriBex.Example.Program;
+using static CalriBex.Tests.FunctionTests;
 
 namespace CalriBex.Tests
 {
     public class MathTests
     {
-        private static double Number(string shown)
-        {
-            return double.Parse(shown, CultureInfo.InvariantCulture);
-        }
-
         [Fact]
         public void Trigonometry()
         {

@@ -1,5 +1,4 @@
 using System;
-using System.Globalization;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -7,16 +6,12 @@ using System.Text;
 using System.Threading.Tasks;
 using Xunit;
 using static CalriBex.Example.Program;
+using static CalriBex.Tests.FunctionTests;
 
 namespace CalriBex.Tests
 {
     public class StatisticsAndWebTests
     {
-        private static double Number(string shown)
-        {
-            return double.Parse(shown, CultureInfo.InvariantCulture);
-        }
-
         [Fact]
         public void ComputesStatistics()
         {
@@ -30,7 +25,7 @@ namespace CalriBex.Tests
             Assert.Equal(2.363272, Number(Run("pwrGAMMA", "-1.5")), 6);
             Assert.Equal(0.341345, Number(Run("pwrGAUSS", "1")), 6);
             Assert.Equal(-0.341345, Number(Run("pwrGAUSS", "-1")), 6);
-            Assert.Equal(0.499968, Number(Run("pwrGAUSS", "4")), 6);
+            Assert.Equal(0.4999997133, Number(Run("pwrGAUSS", "5")), 10);
             Assert.Equal(0.241971, Number(Run("pwrPHI", "1")), 6);
             Assert.Equal("0.75", Run("pwrBINOM.DIST.RANGE", "3", "0.5", "1", "2"));
             Assert.Equal("0.375", Run("pwrBINOM.DIST.RANGE", "3", "0.5", "1"));
