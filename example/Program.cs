@@ -61,9 +61,10 @@ namespace CalriBex.Example
             }
             book.Caller = Reference(caller ?? sheets[0] + "!A1");
 
+            string excelName = args[i];
             MethodInfo function = typeof(WBFunctions).GetMethods(BindingFlags.Public | BindingFlags.Static)
-                .FirstOrDefault(m => m.GetCustomAttribute<ExcelFunctionAttribute>() != null &&
-                    string.Equals(m.GetCustomAttribute<ExcelFunctionAttribute>().Name ?? m.Name, args[i], StringComparison.OrdinalIgnoreCase));
+                .FirstOrDefault(m => m.GetCustomAttribute<ExcelFunctionAttribute>() is ExcelFunctionAttribute attribute &&
+                    string.Equals(attribute.Name ?? m.Name, excelName, StringComparison.OrdinalIgnoreCase));
             if (function == null)
             {
                 return Show(ExcelError.ExcelErrorName);
@@ -234,12 +235,13 @@ namespace CalriBex.Example
             }
             if (result is double || result is float)
             {
+                double number = Convert.ToDouble(result);
                 // Excel-DNA hands a number that is not finite to Excel as #NUM!.
-                if (double.IsNaN(Convert.ToDouble(result)) || double.IsInfinity(Convert.ToDouble(result)))
+                if (double.IsNaN(number) || double.IsInfinity(number))
                 {
                     return Show(ExcelError.ExcelErrorNum);
                 }
-                return Convert.ToDouble(result).ToString("G15", CultureInfo.InvariantCulture);
+                return number.ToString("G15", CultureInfo.InvariantCulture);
             }
             if (result is ExcelEmpty || result is ExcelMissing)
             {
