@@ -24,8 +24,13 @@ namespace System.Windows.Forms.DataVisualization.Charting
         };
 
         // Lanczos approximation (g = 7), with the reflection formula below 1/2.
+        // 0 and the negative whole numbers are poles, where gamma has no value.
         public double GammaFunction(double value)
         {
+            if (value <= 0 && value == Math.Floor(value))
+            {
+                throw new ArgumentException("The gamma function has no value at 0 and the negative whole numbers.");
+            }
             if (value < 0.5)
             {
                 return Math.PI / (Math.Sin(Math.PI * value) * GammaFunction(1 - value));

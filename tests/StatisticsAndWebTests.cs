@@ -23,6 +23,7 @@ namespace CalriBex.Tests
             Assert.Equal("24", Run("pwrGAMMA", "5"));
             Assert.Equal(1.772454, Number(Run("pwrGAMMA", "0.5")), 6);
             Assert.Equal(2.363272, Number(Run("pwrGAMMA", "-1.5")), 6);
+            Assert.Equal("#N/A", Run("pwrGAMMA", "-1"));
             Assert.Equal(0.341345, Number(Run("pwrGAUSS", "1")), 6);
             Assert.Equal(-0.341345, Number(Run("pwrGAUSS", "-1")), 6);
             Assert.Equal(0.4999997133, Number(Run("pwrGAUSS", "5")), 10);
