@@ -107,8 +107,7 @@ namespace CalriBex
             }
 
             // Any exception raised in this block ends in #VALUE!, so none reaches Excel. That
-            // covers an index outside a range, a max_range cell that cannot be unboxed as a
-            // double, and anything thrown by evaluateMatchArray.
+            // covers an index outside a range and anything thrown by evaluateMatchArray.
             try
             {
                 // double.MinValue stands for "no match yet", and the last line turns it into 0.
@@ -1567,13 +1566,11 @@ namespace CalriBex
                             }
                             if (meets_all_criteria)
                             {
-                                // The cast unboxes, so it succeeds only when the cell arrives as a
-                                // double. A matching cell that holds text, a boolean, nothing
-                                // (ExcelEmpty) or an error value throws InvalidCastException, and
-                                // the whole call returns #VALUE!. Cells that do not match are
-                                // never cast, so their contents do not matter. Because the
+                                // Only a cell that arrives as a double is taken. A matching cell
+                                // that holds text, a boolean, nothing (ExcelEmpty) or an error
+                                // value is ignored, as Excel's MAXIFS ignores it. Because the
                                 // comparison is strict, a tie keeps the value already held.
-                                current_max = (double)max_range[row, col] > current_max
+                                current_max = max_range[row, col] is double && (double)max_range[row, col] > current_max
                                     ? (double)max_range[row, col] : current_max;
                             }
                         }
@@ -1589,8 +1586,8 @@ namespace CalriBex
             }
             catch
             {
-                // Every failure is reported the same way. A shape mismatch, a non-numeric matching
-                // cell and an exception from evaluateMatchArray all produce #VALUE!.
+                // Every failure is reported the same way. A shape mismatch and an exception from
+                // evaluateMatchArray both produce #VALUE!.
                 return ExcelError.ExcelErrorValue;
             }            
         }

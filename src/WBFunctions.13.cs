@@ -980,16 +980,13 @@ namespace CalriBex
                             // slab. These are the only cells whose min_range entry is ever read.
                             if (meets_all_criteria)
                             {
-                                // The unboxing cast runs only for rows that met every criterion,
-                                // so text, blanks or errors in rows that fail a criterion never
-                                // matter. A matching row whose min_range cell is not a double
-                                // (text, a boolean, an empty cell or an error value) throws
-                                // InvalidCastException, and the catch turns the whole call into
-                                // #VALUE!. Example: min_range {5; "x"; 3} with rows 1 and 3
-                                // matching gives 3. If row 2 also matches, the result is #VALUE!.
+                                // Only a min_range cell that holds a double is taken. A matching
+                                // row whose cell is text, a boolean, an empty cell or an error
+                                // value is ignored, as Excel's MINIFS ignores it. Example:
+                                // min_range {5; "x"; 3} with all three rows matching gives 3.
                                 // Excel passes worksheet numbers as double, so plain numeric cells
                                 // unbox without conversion.
-                                res = (double)min_range[i, j] < res ? (double)min_range[i, j] : res;
+                                res = min_range[i, j] is double && (double)min_range[i, j] < res ? (double)min_range[i, j] : res;
                             }
 
                         }
@@ -1003,8 +1000,7 @@ namespace CalriBex
             catch
             {
                 // Every failure is reported as #VALUE!: out-of-range indexing from mismatched
-                // range sizes, a failed unboxing in the scan, or any exception from
-                // evaluateMatchArray. No partial result is returned once an exception occurs.
+                // range sizes, or any exception from evaluateMatchArray. No partial result is returned once an exception occurs.
                 return ExcelError.ExcelErrorValue;
             }
             

@@ -47,8 +47,8 @@ namespace CalriBex
                         retVal = "FALSE";
                     }
 
-                    // The result is returned as the text "TRUE" or "FALSE", not as a boolean.
-                    return (string)Convert.ToString(retVal);
+                    // The result is returned as a boolean, as on the path above.
+                    return retVal == "TRUE";
                 }
                 catch
                 {

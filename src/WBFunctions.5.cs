@@ -1840,9 +1840,8 @@ namespace CalriBex {
 	  // Next(numArgs) returns an index from 0 to numArgs - 1, so only slots filled above can be
 	  // picked, each with equal chance. With three values collected, indices 0, 1 and 2 each come
 	  // up a third of the time. Repeated values are not merged, so (5, 5, 7) yields 5 two times in
-	  // three. When numArgs is 0, Next(0) returns 0 and the pick is monster[0], which was never
-	  // written and so is null.
-	  value = monster[r.Next(numArgs)];
+	  // three. When numArgs is 0, nothing was collected and the result is #VALUE!.
+	  value = numArgs == 0 ? (object)err : monster[r.Next(numArgs)];
 	} catch { value = err; }
       } else { return ExcelError.ExcelErrorName; }
       // The result is either the picked argument exactly as Excel-DNA passed it in, with no

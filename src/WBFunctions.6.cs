@@ -364,7 +364,8 @@ namespace CalriBex
                             text = text.Substring(val.Key.ToString().Length);
                         }
                     }
-                    retval = res;
+                    // Text left over is not a numeral in order, such as "XYZ" or "IM": #VALUE!.
+                    retval = text.Length == 0 ? (object)res : ExcelError.ExcelErrorValue;
                 }
                 catch
                 {
@@ -569,9 +570,9 @@ namespace CalriBex
             {
                 try
                 {
-                    // The product is negative when exactly one operand is negative, and that case
-                    // gives #VALUE!. Zero operands pass.
-                    if ((number1 * number2) < 0)
+                    // The product of the signs is negative when exactly one operand is negative,
+                    // and that case gives #VALUE!. Zero operands pass.
+                    if ((Math.Sign(number1) * Math.Sign(number2)) < 0)
                     {
                         return ExcelError.ExcelErrorValue;
                     }
@@ -596,7 +597,7 @@ namespace CalriBex
                 try
                 {
                     // Same sign test as pwrBITAND: exactly one negative operand gives #VALUE!.
-                    if ((number1 * number2) < 0)
+                    if ((Math.Sign(number1) * Math.Sign(number2)) < 0)
                     {
                         return ExcelError.ExcelErrorValue;
                     }
@@ -621,7 +622,7 @@ namespace CalriBex
                 try
                 {
                     // Same sign test as pwrBITAND: exactly one negative operand gives #VALUE!.
-                    if ((number1 * number2) < 0)
+                    if ((Math.Sign(number1) * Math.Sign(number2)) < 0)
                     {
                         return ExcelError.ExcelErrorValue;
                     }
@@ -654,8 +655,8 @@ namespace CalriBex
                     else
                     {
                         // unchecked lets bits move past the top of the long without an overflow
-                        // exception.
-                        return unchecked(number << shift_amount);
+                        // exception. A negative count shifts right instead.
+                        return unchecked(shift_amount < 0 ? number >> -shift_amount : number << shift_amount);
                     }
                 }
                 catch
@@ -684,8 +685,8 @@ namespace CalriBex
                     else
                     {
                         // For a long, >> is an arithmetic shift, so negative values keep their
-                        // sign.
-                        return unchecked(number >> shift_amount);
+                        // sign. A negative count shifts left instead.
+                        return unchecked(shift_amount < 0 ? number << -shift_amount : number >> shift_amount);
                     }
                 }
                 catch
@@ -1060,7 +1061,11 @@ namespace CalriBex
                         today = DateTime.FromOADate(Convert.ToDouble(date));
                     }
                     // Weeks start on Monday, and week 1 is the first week with at least four days
-                    // in the new year, the rule ISO 8601 uses for week 1.
+                    // in the new year, the rule ISO 8601 uses for week 1. A Monday to Wednesday
+                    // shares its ISO week with the Thursday after it, which GetWeekOfYear numbers
+                    // right even in the last days of December.
+                    DayOfWeek day = cal.GetDayOfWeek(today);
+                    if (day >= DayOfWeek.Monday && day <= DayOfWeek.Wednesday) { today = today.AddDays(3); }
                     res = cal.GetWeekOfYear(today, System.Globalization.CalendarWeekRule.FirstFourDayWeek, DayOfWeek.Monday);
                     return res;
                 }

@@ -47,8 +47,8 @@ namespace CalriBex
                         {
                             if (actualSheets[iii].Equals(strshortName)) { break; }
                         }
-                        // If no sheet name matches, the loop stops at Length, so the result is one
-                        // more than the sheet count; with 3 sheets an unmatched name gives 4.
+                        // If no sheet name matches, the loop stops at Length and the result is #N/A.
+                        if (iii == actualSheets.Length) { return ExcelError.ExcelErrorNA; }
                         i = iii + 1;
                     }
                     else
@@ -64,6 +64,7 @@ namespace CalriBex
                         {
                             if (actualSheets[iii].Equals(Value)) { break; }
                         }
+                        if (iii == actualSheets.Length) { return ExcelError.ExcelErrorNA; }
                         i = iii + 1;
                     }
                     return i;
@@ -112,16 +113,16 @@ namespace CalriBex
 
                         int i = 0;
                         string strsheetName = (string)XlCall.Excel(XlCall.xlSheetNm, reference);
-                        // This keeps the text up to and including "!". If there is no "!", IndexOf
-                        // gives -1 and the result is empty, which falls through to a count of 1.
-                        string strshortName = strsheetName.Substring(0, strsheetName.IndexOf("!") + 1);
+                        // xlSheetNm returns a name such as "[Book1.xlsx]Sheet2"; the text after "]"
+                        // is kept, up to any "!".
+                        string strshortName = strsheetName.Substring(strsheetName.IndexOf("]") + 1).Split('!')[0];
                         if (strshortName.Length > 0)
                         {
                             // A ":" after position 0 marks a multi-sheet reference such as
-                            // "Sheet1:Sheet3!".
+                            // "Sheet1:Sheet3".
                             if (strshortName.IndexOf(":") > 0)
                             {
-                                string strFirstSheet = strshortName.Substring(0, strshortName.IndexOf(":") + 1);
+                                string strFirstSheet = strshortName.Substring(0, strshortName.IndexOf(":"));
                                 string strLastSheet = strshortName.Substring(strshortName.IndexOf(":") + 1);
 
                                 var iFirst = 0;
@@ -142,9 +143,9 @@ namespace CalriBex
                                 }
                                 else
                                 {
-                                    // This is the difference of the two list indexes; first at
-                                    // index 1 and last at index 4 gives 3.
-                                    i = iLast - iFirst;
+                                    // Both ends count; first at index 1 and last at index 3
+                                    // gives 3.
+                                    i = iLast - iFirst + 1;
                                 }
                             }
                             else

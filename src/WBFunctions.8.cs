@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Web;
 using ExcelDna.Integration;
 
@@ -11,9 +12,9 @@ namespace CalriBex
         /// Registers pwrXOR with Excel through Excel-DNA. Every parameter is typed object, so
         /// values arrive in different forms: an omitted argument as ExcelMissing, an empty cell
         /// reference as ExcelEmpty, a number as double, text as string, an error as ExcelError and
-        /// a multi-cell range as an object[,] array. The Equals tests below count only a boxed bool
-        /// holding true. Every other value counts as not TRUE, including the number 1, the text
-        /// "TRUE", an error value and a whole range. The parameter list and the chain of blocks
+        /// a multi-cell range as an object[,] array. The XorPart tests below count only a boxed
+        /// bool holding true, or a range with an odd number of such cells. Every other value counts
+        /// as not TRUE, including the number 1, the text "TRUE" and an error value. The parameter list and the chain of blocks
         /// below must stay in step, one block per parameter in the same order. A parameter without
         /// its own block would still be accepted from the sheet but would never be read.
         /// </summary>
@@ -284,7 +285,7 @@ namespace CalriBex
                 // try, so #VALUE! can only come from the counting steps and the final parity test.
                 try
                 {
-                    // This counts the arguments, up to the first gap, that equal boolean true. It
+                    // This counts the arguments, up to the first gap, that XorPart finds TRUE. It
                     // rises by at most one per argument, so it stays between 0 and 254 and cannot
                     // overflow an int.
                     int trueCount = 0;
@@ -295,7 +296,7 @@ namespace CalriBex
                     bool brk = false;
 
                     //the first argument is mandatory
-                    if (!brk && arg1.Equals(true))
+                    if (!brk && XorPart(arg1))
                     {
                         // The first argument is not tested for ExcelMissing, and brk is always
                         // false at this point, so the !brk test has no effect here. If arg1 is
@@ -314,11 +315,11 @@ namespace CalriBex
                     // counted as not TRUE.
                     if (!brk && !(arg2 is ExcelMissing))
                     {
-                        // Equals on the boxed argument is true only when it holds a bool with the
-                        // value true. A double 1.0, the string "TRUE", an ExcelError, ExcelEmpty
-                        // and an object[,] range all compare unequal, so none of them adds to the
-                        // count.
-                        if (arg2.Equals(true))
+                        // XorPart is true only when the argument holds a bool with the value true,
+                        // or is an object[,] range with an odd number of such cells. A double 1.0,
+                        // the string "TRUE", an ExcelError and ExcelEmpty all compare unequal, so
+                        // none of them adds to the count.
+                        if (XorPart(arg2))
                         {
                             // After this step trueCount is at most 2, one for arg1 and one for
                             // arg2.
@@ -340,7 +341,7 @@ namespace CalriBex
                     // result is FALSE.
                     if (!brk && !(arg3 is ExcelMissing))
                     {
-                        if (arg3.Equals(true))
+                        if (XorPart(arg3))
                         {
                             // After this step trueCount is at most 3.
                             trueCount = trueCount + 1;
@@ -355,7 +356,7 @@ namespace CalriBex
 
                     if (!brk && !(arg4 is ExcelMissing))
                     {
-                        if (arg4.Equals(true))
+                        if (XorPart(arg4))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -370,7 +371,7 @@ namespace CalriBex
                     // the first gap.
                     if (!brk && !(arg5 is ExcelMissing))
                     {
-                        if (arg5.Equals(true))
+                        if (XorPart(arg5))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -382,7 +383,7 @@ namespace CalriBex
 
                     if (!brk && !(arg6 is ExcelMissing))
                     {
-                        if (arg6.Equals(true))
+                        if (XorPart(arg6))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -394,7 +395,7 @@ namespace CalriBex
 
                     if (!brk && !(arg7 is ExcelMissing))
                     {
-                        if (arg7.Equals(true))
+                        if (XorPart(arg7))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -406,7 +407,7 @@ namespace CalriBex
 
                     if (!brk && !(arg8 is ExcelMissing))
                     {
-                        if (arg8.Equals(true))
+                        if (XorPart(arg8))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -418,7 +419,7 @@ namespace CalriBex
 
                     if (!brk && !(arg9 is ExcelMissing))
                     {
-                        if (arg9.Equals(true))
+                        if (XorPart(arg9))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -433,7 +434,7 @@ namespace CalriBex
                     // turn the result back to TRUE.
                     if (!brk && !(arg10 is ExcelMissing))
                     {
-                        if (arg10.Equals(true))
+                        if (XorPart(arg10))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -445,7 +446,7 @@ namespace CalriBex
 
                     if (!brk && !(arg11 is ExcelMissing))
                     {
-                        if (arg11.Equals(true))
+                        if (XorPart(arg11))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -457,7 +458,7 @@ namespace CalriBex
 
                     if (!brk && !(arg12 is ExcelMissing))
                     {
-                        if (arg12.Equals(true))
+                        if (XorPart(arg12))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -469,7 +470,7 @@ namespace CalriBex
 
                     if (!brk && !(arg13 is ExcelMissing))
                     {
-                        if (arg13.Equals(true))
+                        if (XorPart(arg13))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -481,7 +482,7 @@ namespace CalriBex
 
                     if (!brk && !(arg14 is ExcelMissing))
                     {
-                        if (arg14.Equals(true))
+                        if (XorPart(arg14))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -493,7 +494,7 @@ namespace CalriBex
 
                     if (!brk && !(arg15 is ExcelMissing))
                     {
-                        if (arg15.Equals(true))
+                        if (XorPart(arg15))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -505,7 +506,7 @@ namespace CalriBex
 
                     if (!brk && !(arg16 is ExcelMissing))
                     {
-                        if (arg16.Equals(true))
+                        if (XorPart(arg16))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -517,7 +518,7 @@ namespace CalriBex
 
                     if (!brk && !(arg17 is ExcelMissing))
                     {
-                        if (arg17.Equals(true))
+                        if (XorPart(arg17))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -529,7 +530,7 @@ namespace CalriBex
 
                     if (!brk && !(arg18 is ExcelMissing))
                     {
-                        if (arg18.Equals(true))
+                        if (XorPart(arg18))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -541,7 +542,7 @@ namespace CalriBex
 
                     if (!brk && !(arg19 is ExcelMissing))
                     {
-                        if (arg19.Equals(true))
+                        if (XorPart(arg19))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -553,7 +554,7 @@ namespace CalriBex
 
                     if (!brk && !(arg20 is ExcelMissing))
                     {
-                        if (arg20.Equals(true))
+                        if (XorPart(arg20))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -565,7 +566,7 @@ namespace CalriBex
 
                     if (!brk && !(arg21 is ExcelMissing))
                     {
-                        if (arg21.Equals(true))
+                        if (XorPart(arg21))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -577,7 +578,7 @@ namespace CalriBex
 
                     if (!brk && !(arg22 is ExcelMissing))
                     {
-                        if (arg22.Equals(true))
+                        if (XorPart(arg22))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -589,7 +590,7 @@ namespace CalriBex
 
                     if (!brk && !(arg23 is ExcelMissing))
                     {
-                        if (arg23.Equals(true))
+                        if (XorPart(arg23))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -601,7 +602,7 @@ namespace CalriBex
 
                     if (!brk && !(arg24 is ExcelMissing))
                     {
-                        if (arg24.Equals(true))
+                        if (XorPart(arg24))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -613,7 +614,7 @@ namespace CalriBex
 
                     if (!brk && !(arg25 is ExcelMissing))
                     {
-                        if (arg25.Equals(true))
+                        if (XorPart(arg25))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -625,7 +626,7 @@ namespace CalriBex
 
                     if (!brk && !(arg26 is ExcelMissing))
                     {
-                        if (arg26.Equals(true))
+                        if (XorPart(arg26))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -637,7 +638,7 @@ namespace CalriBex
 
                     if (!brk && !(arg27 is ExcelMissing))
                     {
-                        if (arg27.Equals(true))
+                        if (XorPart(arg27))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -649,7 +650,7 @@ namespace CalriBex
 
                     if (!brk && !(arg28 is ExcelMissing))
                     {
-                        if (arg28.Equals(true))
+                        if (XorPart(arg28))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -661,7 +662,7 @@ namespace CalriBex
 
                     if (!brk && !(arg29 is ExcelMissing))
                     {
-                        if (arg29.Equals(true))
+                        if (XorPart(arg29))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -673,7 +674,7 @@ namespace CalriBex
 
                     if (!brk && !(arg30 is ExcelMissing))
                     {
-                        if (arg30.Equals(true))
+                        if (XorPart(arg30))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -685,7 +686,7 @@ namespace CalriBex
 
                     if (!brk && !(arg31 is ExcelMissing))
                     {
-                        if (arg31.Equals(true))
+                        if (XorPart(arg31))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -697,7 +698,7 @@ namespace CalriBex
 
                     if (!brk && !(arg32 is ExcelMissing))
                     {
-                        if (arg32.Equals(true))
+                        if (XorPart(arg32))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -709,7 +710,7 @@ namespace CalriBex
 
                     if (!brk && !(arg33 is ExcelMissing))
                     {
-                        if (arg33.Equals(true))
+                        if (XorPart(arg33))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -721,7 +722,7 @@ namespace CalriBex
 
                     if (!brk && !(arg34 is ExcelMissing))
                     {
-                        if (arg34.Equals(true))
+                        if (XorPart(arg34))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -733,7 +734,7 @@ namespace CalriBex
 
                     if (!brk && !(arg35 is ExcelMissing))
                     {
-                        if (arg35.Equals(true))
+                        if (XorPart(arg35))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -745,7 +746,7 @@ namespace CalriBex
 
                     if (!brk && !(arg36 is ExcelMissing))
                     {
-                        if (arg36.Equals(true))
+                        if (XorPart(arg36))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -757,7 +758,7 @@ namespace CalriBex
 
                     if (!brk && !(arg37 is ExcelMissing))
                     {
-                        if (arg37.Equals(true))
+                        if (XorPart(arg37))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -769,7 +770,7 @@ namespace CalriBex
 
                     if (!brk && !(arg38 is ExcelMissing))
                     {
-                        if (arg38.Equals(true))
+                        if (XorPart(arg38))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -781,7 +782,7 @@ namespace CalriBex
 
                     if (!brk && !(arg39 is ExcelMissing))
                     {
-                        if (arg39.Equals(true))
+                        if (XorPart(arg39))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -793,7 +794,7 @@ namespace CalriBex
 
                     if (!brk && !(arg40 is ExcelMissing))
                     {
-                        if (arg40.Equals(true))
+                        if (XorPart(arg40))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -805,7 +806,7 @@ namespace CalriBex
 
                     if (!brk && !(arg41 is ExcelMissing))
                     {
-                        if (arg41.Equals(true))
+                        if (XorPart(arg41))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -817,7 +818,7 @@ namespace CalriBex
 
                     if (!brk && !(arg42 is ExcelMissing))
                     {
-                        if (arg42.Equals(true))
+                        if (XorPart(arg42))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -829,7 +830,7 @@ namespace CalriBex
 
                     if (!brk && !(arg43 is ExcelMissing))
                     {
-                        if (arg43.Equals(true))
+                        if (XorPart(arg43))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -841,7 +842,7 @@ namespace CalriBex
 
                     if (!brk && !(arg44 is ExcelMissing))
                     {
-                        if (arg44.Equals(true))
+                        if (XorPart(arg44))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -853,7 +854,7 @@ namespace CalriBex
 
                     if (!brk && !(arg45 is ExcelMissing))
                     {
-                        if (arg45.Equals(true))
+                        if (XorPart(arg45))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -865,7 +866,7 @@ namespace CalriBex
 
                     if (!brk && !(arg46 is ExcelMissing))
                     {
-                        if (arg46.Equals(true))
+                        if (XorPart(arg46))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -877,7 +878,7 @@ namespace CalriBex
 
                     if (!brk && !(arg47 is ExcelMissing))
                     {
-                        if (arg47.Equals(true))
+                        if (XorPart(arg47))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -889,7 +890,7 @@ namespace CalriBex
 
                     if (!brk && !(arg48 is ExcelMissing))
                     {
-                        if (arg48.Equals(true))
+                        if (XorPart(arg48))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -901,7 +902,7 @@ namespace CalriBex
 
                     if (!brk && !(arg49 is ExcelMissing))
                     {
-                        if (arg49.Equals(true))
+                        if (XorPart(arg49))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -913,7 +914,7 @@ namespace CalriBex
 
                     if (!brk && !(arg50 is ExcelMissing))
                     {
-                        if (arg50.Equals(true))
+                        if (XorPart(arg50))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -925,7 +926,7 @@ namespace CalriBex
 
                     if (!brk && !(arg51 is ExcelMissing))
                     {
-                        if (arg51.Equals(true))
+                        if (XorPart(arg51))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -937,7 +938,7 @@ namespace CalriBex
 
                     if (!brk && !(arg52 is ExcelMissing))
                     {
-                        if (arg52.Equals(true))
+                        if (XorPart(arg52))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -949,7 +950,7 @@ namespace CalriBex
 
                     if (!brk && !(arg53 is ExcelMissing))
                     {
-                        if (arg53.Equals(true))
+                        if (XorPart(arg53))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -961,7 +962,7 @@ namespace CalriBex
 
                     if (!brk && !(arg54 is ExcelMissing))
                     {
-                        if (arg54.Equals(true))
+                        if (XorPart(arg54))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -973,7 +974,7 @@ namespace CalriBex
 
                     if (!brk && !(arg55 is ExcelMissing))
                     {
-                        if (arg55.Equals(true))
+                        if (XorPart(arg55))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -985,7 +986,7 @@ namespace CalriBex
 
                     if (!brk && !(arg56 is ExcelMissing))
                     {
-                        if (arg56.Equals(true))
+                        if (XorPart(arg56))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -997,7 +998,7 @@ namespace CalriBex
 
                     if (!brk && !(arg57 is ExcelMissing))
                     {
-                        if (arg57.Equals(true))
+                        if (XorPart(arg57))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1009,7 +1010,7 @@ namespace CalriBex
 
                     if (!brk && !(arg58 is ExcelMissing))
                     {
-                        if (arg58.Equals(true))
+                        if (XorPart(arg58))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1021,7 +1022,7 @@ namespace CalriBex
 
                     if (!brk && !(arg59 is ExcelMissing))
                     {
-                        if (arg59.Equals(true))
+                        if (XorPart(arg59))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1033,7 +1034,7 @@ namespace CalriBex
 
                     if (!brk && !(arg60 is ExcelMissing))
                     {
-                        if (arg60.Equals(true))
+                        if (XorPart(arg60))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1045,7 +1046,7 @@ namespace CalriBex
 
                     if (!brk && !(arg61 is ExcelMissing))
                     {
-                        if (arg61.Equals(true))
+                        if (XorPart(arg61))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1057,7 +1058,7 @@ namespace CalriBex
 
                     if (!brk && !(arg62 is ExcelMissing))
                     {
-                        if (arg62.Equals(true))
+                        if (XorPart(arg62))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1069,7 +1070,7 @@ namespace CalriBex
 
                     if (!brk && !(arg63 is ExcelMissing))
                     {
-                        if (arg63.Equals(true))
+                        if (XorPart(arg63))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1081,7 +1082,7 @@ namespace CalriBex
 
                     if (!brk && !(arg64 is ExcelMissing))
                     {
-                        if (arg64.Equals(true))
+                        if (XorPart(arg64))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1093,7 +1094,7 @@ namespace CalriBex
 
                     if (!brk && !(arg65 is ExcelMissing))
                     {
-                        if (arg65.Equals(true))
+                        if (XorPart(arg65))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1105,7 +1106,7 @@ namespace CalriBex
 
                     if (!brk && !(arg66 is ExcelMissing))
                     {
-                        if (arg66.Equals(true))
+                        if (XorPart(arg66))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1117,7 +1118,7 @@ namespace CalriBex
 
                     if (!brk && !(arg67 is ExcelMissing))
                     {
-                        if (arg67.Equals(true))
+                        if (XorPart(arg67))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1129,7 +1130,7 @@ namespace CalriBex
 
                     if (!brk && !(arg68 is ExcelMissing))
                     {
-                        if (arg68.Equals(true))
+                        if (XorPart(arg68))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1141,7 +1142,7 @@ namespace CalriBex
 
                     if (!brk && !(arg69 is ExcelMissing))
                     {
-                        if (arg69.Equals(true))
+                        if (XorPart(arg69))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1153,7 +1154,7 @@ namespace CalriBex
 
                     if (!brk && !(arg70 is ExcelMissing))
                     {
-                        if (arg70.Equals(true))
+                        if (XorPart(arg70))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1165,7 +1166,7 @@ namespace CalriBex
 
                     if (!brk && !(arg71 is ExcelMissing))
                     {
-                        if (arg71.Equals(true))
+                        if (XorPart(arg71))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1177,7 +1178,7 @@ namespace CalriBex
 
                     if (!brk && !(arg72 is ExcelMissing))
                     {
-                        if (arg72.Equals(true))
+                        if (XorPart(arg72))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1189,7 +1190,7 @@ namespace CalriBex
 
                     if (!brk && !(arg73 is ExcelMissing))
                     {
-                        if (arg73.Equals(true))
+                        if (XorPart(arg73))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1201,7 +1202,7 @@ namespace CalriBex
 
                     if (!brk && !(arg74 is ExcelMissing))
                     {
-                        if (arg74.Equals(true))
+                        if (XorPart(arg74))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1213,7 +1214,7 @@ namespace CalriBex
 
                     if (!brk && !(arg75 is ExcelMissing))
                     {
-                        if (arg75.Equals(true))
+                        if (XorPart(arg75))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1225,7 +1226,7 @@ namespace CalriBex
 
                     if (!brk && !(arg76 is ExcelMissing))
                     {
-                        if (arg76.Equals(true))
+                        if (XorPart(arg76))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1237,7 +1238,7 @@ namespace CalriBex
 
                     if (!brk && !(arg77 is ExcelMissing))
                     {
-                        if (arg77.Equals(true))
+                        if (XorPart(arg77))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1249,7 +1250,7 @@ namespace CalriBex
 
                     if (!brk && !(arg78 is ExcelMissing))
                     {
-                        if (arg78.Equals(true))
+                        if (XorPart(arg78))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1261,7 +1262,7 @@ namespace CalriBex
 
                     if (!brk && !(arg79 is ExcelMissing))
                     {
-                        if (arg79.Equals(true))
+                        if (XorPart(arg79))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1273,7 +1274,7 @@ namespace CalriBex
 
                     if (!brk && !(arg80 is ExcelMissing))
                     {
-                        if (arg80.Equals(true))
+                        if (XorPart(arg80))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1285,7 +1286,7 @@ namespace CalriBex
 
                     if (!brk && !(arg81 is ExcelMissing))
                     {
-                        if (arg81.Equals(true))
+                        if (XorPart(arg81))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1297,7 +1298,7 @@ namespace CalriBex
 
                     if (!brk && !(arg82 is ExcelMissing))
                     {
-                        if (arg82.Equals(true))
+                        if (XorPart(arg82))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1309,7 +1310,7 @@ namespace CalriBex
 
                     if (!brk && !(arg83 is ExcelMissing))
                     {
-                        if (arg83.Equals(true))
+                        if (XorPart(arg83))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1321,7 +1322,7 @@ namespace CalriBex
 
                     if (!brk && !(arg84 is ExcelMissing))
                     {
-                        if (arg84.Equals(true))
+                        if (XorPart(arg84))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1333,7 +1334,7 @@ namespace CalriBex
 
                     if (!brk && !(arg85 is ExcelMissing))
                     {
-                        if (arg85.Equals(true))
+                        if (XorPart(arg85))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1345,7 +1346,7 @@ namespace CalriBex
 
                     if (!brk && !(arg86 is ExcelMissing))
                     {
-                        if (arg86.Equals(true))
+                        if (XorPart(arg86))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1357,7 +1358,7 @@ namespace CalriBex
 
                     if (!brk && !(arg87 is ExcelMissing))
                     {
-                        if (arg87.Equals(true))
+                        if (XorPart(arg87))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1369,7 +1370,7 @@ namespace CalriBex
 
                     if (!brk && !(arg88 is ExcelMissing))
                     {
-                        if (arg88.Equals(true))
+                        if (XorPart(arg88))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1381,7 +1382,7 @@ namespace CalriBex
 
                     if (!brk && !(arg89 is ExcelMissing))
                     {
-                        if (arg89.Equals(true))
+                        if (XorPart(arg89))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1393,7 +1394,7 @@ namespace CalriBex
 
                     if (!brk && !(arg90 is ExcelMissing))
                     {
-                        if (arg90.Equals(true))
+                        if (XorPart(arg90))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1405,7 +1406,7 @@ namespace CalriBex
 
                     if (!brk && !(arg91 is ExcelMissing))
                     {
-                        if (arg91.Equals(true))
+                        if (XorPart(arg91))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1417,7 +1418,7 @@ namespace CalriBex
 
                     if (!brk && !(arg92 is ExcelMissing))
                     {
-                        if (arg92.Equals(true))
+                        if (XorPart(arg92))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1429,7 +1430,7 @@ namespace CalriBex
 
                     if (!brk && !(arg93 is ExcelMissing))
                     {
-                        if (arg93.Equals(true))
+                        if (XorPart(arg93))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1441,7 +1442,7 @@ namespace CalriBex
 
                     if (!brk && !(arg94 is ExcelMissing))
                     {
-                        if (arg94.Equals(true))
+                        if (XorPart(arg94))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1453,7 +1454,7 @@ namespace CalriBex
 
                     if (!brk && !(arg95 is ExcelMissing))
                     {
-                        if (arg95.Equals(true))
+                        if (XorPart(arg95))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1465,7 +1466,7 @@ namespace CalriBex
 
                     if (!brk && !(arg96 is ExcelMissing))
                     {
-                        if (arg96.Equals(true))
+                        if (XorPart(arg96))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1477,7 +1478,7 @@ namespace CalriBex
 
                     if (!brk && !(arg97 is ExcelMissing))
                     {
-                        if (arg97.Equals(true))
+                        if (XorPart(arg97))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1489,7 +1490,7 @@ namespace CalriBex
 
                     if (!brk && !(arg98 is ExcelMissing))
                     {
-                        if (arg98.Equals(true))
+                        if (XorPart(arg98))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1501,7 +1502,7 @@ namespace CalriBex
 
                     if (!brk && !(arg99 is ExcelMissing))
                     {
-                        if (arg99.Equals(true))
+                        if (XorPart(arg99))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1515,7 +1516,7 @@ namespace CalriBex
                     // at most 100.
                     if (!brk && !(arg100 is ExcelMissing))
                     {
-                        if (arg100.Equals(true))
+                        if (XorPart(arg100))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1527,7 +1528,7 @@ namespace CalriBex
 
                     if (!brk && !(arg101 is ExcelMissing))
                     {
-                        if (arg101.Equals(true))
+                        if (XorPart(arg101))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1539,7 +1540,7 @@ namespace CalriBex
 
                     if (!brk && !(arg102 is ExcelMissing))
                     {
-                        if (arg102.Equals(true))
+                        if (XorPart(arg102))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1551,7 +1552,7 @@ namespace CalriBex
 
                     if (!brk && !(arg103 is ExcelMissing))
                     {
-                        if (arg103.Equals(true))
+                        if (XorPart(arg103))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1563,7 +1564,7 @@ namespace CalriBex
 
                     if (!brk && !(arg104 is ExcelMissing))
                     {
-                        if (arg104.Equals(true))
+                        if (XorPart(arg104))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1575,7 +1576,7 @@ namespace CalriBex
 
                     if (!brk && !(arg105 is ExcelMissing))
                     {
-                        if (arg105.Equals(true))
+                        if (XorPart(arg105))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1587,7 +1588,7 @@ namespace CalriBex
 
                     if (!brk && !(arg106 is ExcelMissing))
                     {
-                        if (arg106.Equals(true))
+                        if (XorPart(arg106))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1599,7 +1600,7 @@ namespace CalriBex
 
                     if (!brk && !(arg107 is ExcelMissing))
                     {
-                        if (arg107.Equals(true))
+                        if (XorPart(arg107))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1611,7 +1612,7 @@ namespace CalriBex
 
                     if (!brk && !(arg108 is ExcelMissing))
                     {
-                        if (arg108.Equals(true))
+                        if (XorPart(arg108))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1623,7 +1624,7 @@ namespace CalriBex
 
                     if (!brk && !(arg109 is ExcelMissing))
                     {
-                        if (arg109.Equals(true))
+                        if (XorPart(arg109))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1635,7 +1636,7 @@ namespace CalriBex
 
                     if (!brk && !(arg110 is ExcelMissing))
                     {
-                        if (arg110.Equals(true))
+                        if (XorPart(arg110))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1647,7 +1648,7 @@ namespace CalriBex
 
                     if (!brk && !(arg111 is ExcelMissing))
                     {
-                        if (arg111.Equals(true))
+                        if (XorPart(arg111))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1659,7 +1660,7 @@ namespace CalriBex
 
                     if (!brk && !(arg112 is ExcelMissing))
                     {
-                        if (arg112.Equals(true))
+                        if (XorPart(arg112))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1671,7 +1672,7 @@ namespace CalriBex
 
                     if (!brk && !(arg113 is ExcelMissing))
                     {
-                        if (arg113.Equals(true))
+                        if (XorPart(arg113))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1683,7 +1684,7 @@ namespace CalriBex
 
                     if (!brk && !(arg114 is ExcelMissing))
                     {
-                        if (arg114.Equals(true))
+                        if (XorPart(arg114))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1695,7 +1696,7 @@ namespace CalriBex
 
                     if (!brk && !(arg115 is ExcelMissing))
                     {
-                        if (arg115.Equals(true))
+                        if (XorPart(arg115))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1707,7 +1708,7 @@ namespace CalriBex
 
                     if (!brk && !(arg116 is ExcelMissing))
                     {
-                        if (arg116.Equals(true))
+                        if (XorPart(arg116))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1719,7 +1720,7 @@ namespace CalriBex
 
                     if (!brk && !(arg117 is ExcelMissing))
                     {
-                        if (arg117.Equals(true))
+                        if (XorPart(arg117))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1731,7 +1732,7 @@ namespace CalriBex
 
                     if (!brk && !(arg118 is ExcelMissing))
                     {
-                        if (arg118.Equals(true))
+                        if (XorPart(arg118))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1743,7 +1744,7 @@ namespace CalriBex
 
                     if (!brk && !(arg119 is ExcelMissing))
                     {
-                        if (arg119.Equals(true))
+                        if (XorPart(arg119))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1755,7 +1756,7 @@ namespace CalriBex
 
                     if (!brk && !(arg120 is ExcelMissing))
                     {
-                        if (arg120.Equals(true))
+                        if (XorPart(arg120))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1767,7 +1768,7 @@ namespace CalriBex
 
                     if (!brk && !(arg121 is ExcelMissing))
                     {
-                        if (arg121.Equals(true))
+                        if (XorPart(arg121))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1779,7 +1780,7 @@ namespace CalriBex
 
                     if (!brk && !(arg122 is ExcelMissing))
                     {
-                        if (arg122.Equals(true))
+                        if (XorPart(arg122))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1791,7 +1792,7 @@ namespace CalriBex
 
                     if (!brk && !(arg123 is ExcelMissing))
                     {
-                        if (arg123.Equals(true))
+                        if (XorPart(arg123))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1803,7 +1804,7 @@ namespace CalriBex
 
                     if (!brk && !(arg124 is ExcelMissing))
                     {
-                        if (arg124.Equals(true))
+                        if (XorPart(arg124))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1815,7 +1816,7 @@ namespace CalriBex
 
                     if (!brk && !(arg125 is ExcelMissing))
                     {
-                        if (arg125.Equals(true))
+                        if (XorPart(arg125))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1827,7 +1828,7 @@ namespace CalriBex
 
                     if (!brk && !(arg126 is ExcelMissing))
                     {
-                        if (arg126.Equals(true))
+                        if (XorPart(arg126))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1839,7 +1840,7 @@ namespace CalriBex
 
                     if (!brk && !(arg127 is ExcelMissing))
                     {
-                        if (arg127.Equals(true))
+                        if (XorPart(arg127))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1851,7 +1852,7 @@ namespace CalriBex
 
                     if (!brk && !(arg128 is ExcelMissing))
                     {
-                        if (arg128.Equals(true))
+                        if (XorPart(arg128))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1863,7 +1864,7 @@ namespace CalriBex
 
                     if (!brk && !(arg129 is ExcelMissing))
                     {
-                        if (arg129.Equals(true))
+                        if (XorPart(arg129))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1875,7 +1876,7 @@ namespace CalriBex
 
                     if (!brk && !(arg130 is ExcelMissing))
                     {
-                        if (arg130.Equals(true))
+                        if (XorPart(arg130))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1887,7 +1888,7 @@ namespace CalriBex
 
                     if (!brk && !(arg131 is ExcelMissing))
                     {
-                        if (arg131.Equals(true))
+                        if (XorPart(arg131))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1899,7 +1900,7 @@ namespace CalriBex
 
                     if (!brk && !(arg132 is ExcelMissing))
                     {
-                        if (arg132.Equals(true))
+                        if (XorPart(arg132))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1911,7 +1912,7 @@ namespace CalriBex
 
                     if (!brk && !(arg133 is ExcelMissing))
                     {
-                        if (arg133.Equals(true))
+                        if (XorPart(arg133))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1923,7 +1924,7 @@ namespace CalriBex
 
                     if (!brk && !(arg134 is ExcelMissing))
                     {
-                        if (arg134.Equals(true))
+                        if (XorPart(arg134))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1935,7 +1936,7 @@ namespace CalriBex
 
                     if (!brk && !(arg135 is ExcelMissing))
                     {
-                        if (arg135.Equals(true))
+                        if (XorPart(arg135))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1947,7 +1948,7 @@ namespace CalriBex
 
                     if (!brk && !(arg136 is ExcelMissing))
                     {
-                        if (arg136.Equals(true))
+                        if (XorPart(arg136))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1959,7 +1960,7 @@ namespace CalriBex
 
                     if (!brk && !(arg137 is ExcelMissing))
                     {
-                        if (arg137.Equals(true))
+                        if (XorPart(arg137))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1971,7 +1972,7 @@ namespace CalriBex
 
                     if (!brk && !(arg138 is ExcelMissing))
                     {
-                        if (arg138.Equals(true))
+                        if (XorPart(arg138))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1983,7 +1984,7 @@ namespace CalriBex
 
                     if (!brk && !(arg139 is ExcelMissing))
                     {
-                        if (arg139.Equals(true))
+                        if (XorPart(arg139))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -1995,7 +1996,7 @@ namespace CalriBex
 
                     if (!brk && !(arg140 is ExcelMissing))
                     {
-                        if (arg140.Equals(true))
+                        if (XorPart(arg140))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2007,7 +2008,7 @@ namespace CalriBex
 
                     if (!brk && !(arg141 is ExcelMissing))
                     {
-                        if (arg141.Equals(true))
+                        if (XorPart(arg141))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2019,7 +2020,7 @@ namespace CalriBex
 
                     if (!brk && !(arg142 is ExcelMissing))
                     {
-                        if (arg142.Equals(true))
+                        if (XorPart(arg142))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2031,7 +2032,7 @@ namespace CalriBex
 
                     if (!brk && !(arg143 is ExcelMissing))
                     {
-                        if (arg143.Equals(true))
+                        if (XorPart(arg143))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2043,7 +2044,7 @@ namespace CalriBex
 
                     if (!brk && !(arg144 is ExcelMissing))
                     {
-                        if (arg144.Equals(true))
+                        if (XorPart(arg144))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2055,7 +2056,7 @@ namespace CalriBex
 
                     if (!brk && !(arg145 is ExcelMissing))
                     {
-                        if (arg145.Equals(true))
+                        if (XorPart(arg145))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2067,7 +2068,7 @@ namespace CalriBex
 
                     if (!brk && !(arg146 is ExcelMissing))
                     {
-                        if (arg146.Equals(true))
+                        if (XorPart(arg146))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2079,7 +2080,7 @@ namespace CalriBex
 
                     if (!brk && !(arg147 is ExcelMissing))
                     {
-                        if (arg147.Equals(true))
+                        if (XorPart(arg147))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2091,7 +2092,7 @@ namespace CalriBex
 
                     if (!brk && !(arg148 is ExcelMissing))
                     {
-                        if (arg148.Equals(true))
+                        if (XorPart(arg148))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2103,7 +2104,7 @@ namespace CalriBex
 
                     if (!brk && !(arg149 is ExcelMissing))
                     {
-                        if (arg149.Equals(true))
+                        if (XorPart(arg149))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2115,7 +2116,7 @@ namespace CalriBex
 
                     if (!brk && !(arg150 is ExcelMissing))
                     {
-                        if (arg150.Equals(true))
+                        if (XorPart(arg150))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2127,7 +2128,7 @@ namespace CalriBex
 
                     if (!brk && !(arg151 is ExcelMissing))
                     {
-                        if (arg151.Equals(true))
+                        if (XorPart(arg151))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2139,7 +2140,7 @@ namespace CalriBex
 
                     if (!brk && !(arg152 is ExcelMissing))
                     {
-                        if (arg152.Equals(true))
+                        if (XorPart(arg152))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2151,7 +2152,7 @@ namespace CalriBex
 
                     if (!brk && !(arg153 is ExcelMissing))
                     {
-                        if (arg153.Equals(true))
+                        if (XorPart(arg153))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2163,7 +2164,7 @@ namespace CalriBex
 
                     if (!brk && !(arg154 is ExcelMissing))
                     {
-                        if (arg154.Equals(true))
+                        if (XorPart(arg154))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2175,7 +2176,7 @@ namespace CalriBex
 
                     if (!brk && !(arg155 is ExcelMissing))
                     {
-                        if (arg155.Equals(true))
+                        if (XorPart(arg155))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2187,7 +2188,7 @@ namespace CalriBex
 
                     if (!brk && !(arg156 is ExcelMissing))
                     {
-                        if (arg156.Equals(true))
+                        if (XorPart(arg156))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2199,7 +2200,7 @@ namespace CalriBex
 
                     if (!brk && !(arg157 is ExcelMissing))
                     {
-                        if (arg157.Equals(true))
+                        if (XorPart(arg157))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2211,7 +2212,7 @@ namespace CalriBex
 
                     if (!brk && !(arg158 is ExcelMissing))
                     {
-                        if (arg158.Equals(true))
+                        if (XorPart(arg158))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2223,7 +2224,7 @@ namespace CalriBex
 
                     if (!brk && !(arg159 is ExcelMissing))
                     {
-                        if (arg159.Equals(true))
+                        if (XorPart(arg159))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2235,7 +2236,7 @@ namespace CalriBex
 
                     if (!brk && !(arg160 is ExcelMissing))
                     {
-                        if (arg160.Equals(true))
+                        if (XorPart(arg160))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2247,7 +2248,7 @@ namespace CalriBex
 
                     if (!brk && !(arg161 is ExcelMissing))
                     {
-                        if (arg161.Equals(true))
+                        if (XorPart(arg161))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2259,7 +2260,7 @@ namespace CalriBex
 
                     if (!brk && !(arg162 is ExcelMissing))
                     {
-                        if (arg162.Equals(true))
+                        if (XorPart(arg162))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2271,7 +2272,7 @@ namespace CalriBex
 
                     if (!brk && !(arg163 is ExcelMissing))
                     {
-                        if (arg163.Equals(true))
+                        if (XorPart(arg163))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2283,7 +2284,7 @@ namespace CalriBex
 
                     if (!brk && !(arg164 is ExcelMissing))
                     {
-                        if (arg164.Equals(true))
+                        if (XorPart(arg164))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2295,7 +2296,7 @@ namespace CalriBex
 
                     if (!brk && !(arg165 is ExcelMissing))
                     {
-                        if (arg165.Equals(true))
+                        if (XorPart(arg165))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2307,7 +2308,7 @@ namespace CalriBex
 
                     if (!brk && !(arg166 is ExcelMissing))
                     {
-                        if (arg166.Equals(true))
+                        if (XorPart(arg166))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2319,7 +2320,7 @@ namespace CalriBex
 
                     if (!brk && !(arg167 is ExcelMissing))
                     {
-                        if (arg167.Equals(true))
+                        if (XorPart(arg167))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2331,7 +2332,7 @@ namespace CalriBex
 
                     if (!brk && !(arg168 is ExcelMissing))
                     {
-                        if (arg168.Equals(true))
+                        if (XorPart(arg168))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2343,7 +2344,7 @@ namespace CalriBex
 
                     if (!brk && !(arg169 is ExcelMissing))
                     {
-                        if (arg169.Equals(true))
+                        if (XorPart(arg169))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2355,7 +2356,7 @@ namespace CalriBex
 
                     if (!brk && !(arg170 is ExcelMissing))
                     {
-                        if (arg170.Equals(true))
+                        if (XorPart(arg170))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2367,7 +2368,7 @@ namespace CalriBex
 
                     if (!brk && !(arg171 is ExcelMissing))
                     {
-                        if (arg171.Equals(true))
+                        if (XorPart(arg171))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2379,7 +2380,7 @@ namespace CalriBex
 
                     if (!brk && !(arg172 is ExcelMissing))
                     {
-                        if (arg172.Equals(true))
+                        if (XorPart(arg172))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2391,7 +2392,7 @@ namespace CalriBex
 
                     if (!brk && !(arg173 is ExcelMissing))
                     {
-                        if (arg173.Equals(true))
+                        if (XorPart(arg173))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2403,7 +2404,7 @@ namespace CalriBex
 
                     if (!brk && !(arg174 is ExcelMissing))
                     {
-                        if (arg174.Equals(true))
+                        if (XorPart(arg174))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2415,7 +2416,7 @@ namespace CalriBex
 
                     if (!brk && !(arg175 is ExcelMissing))
                     {
-                        if (arg175.Equals(true))
+                        if (XorPart(arg175))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2427,7 +2428,7 @@ namespace CalriBex
 
                     if (!brk && !(arg176 is ExcelMissing))
                     {
-                        if (arg176.Equals(true))
+                        if (XorPart(arg176))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2439,7 +2440,7 @@ namespace CalriBex
 
                     if (!brk && !(arg177 is ExcelMissing))
                     {
-                        if (arg177.Equals(true))
+                        if (XorPart(arg177))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2451,7 +2452,7 @@ namespace CalriBex
 
                     if (!brk && !(arg178 is ExcelMissing))
                     {
-                        if (arg178.Equals(true))
+                        if (XorPart(arg178))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2463,7 +2464,7 @@ namespace CalriBex
 
                     if (!brk && !(arg179 is ExcelMissing))
                     {
-                        if (arg179.Equals(true))
+                        if (XorPart(arg179))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2475,7 +2476,7 @@ namespace CalriBex
 
                     if (!brk && !(arg180 is ExcelMissing))
                     {
-                        if (arg180.Equals(true))
+                        if (XorPart(arg180))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2487,7 +2488,7 @@ namespace CalriBex
 
                     if (!brk && !(arg181 is ExcelMissing))
                     {
-                        if (arg181.Equals(true))
+                        if (XorPart(arg181))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2499,7 +2500,7 @@ namespace CalriBex
 
                     if (!brk && !(arg182 is ExcelMissing))
                     {
-                        if (arg182.Equals(true))
+                        if (XorPart(arg182))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2511,7 +2512,7 @@ namespace CalriBex
 
                     if (!brk && !(arg183 is ExcelMissing))
                     {
-                        if (arg183.Equals(true))
+                        if (XorPart(arg183))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2523,7 +2524,7 @@ namespace CalriBex
 
                     if (!brk && !(arg184 is ExcelMissing))
                     {
-                        if (arg184.Equals(true))
+                        if (XorPart(arg184))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2535,7 +2536,7 @@ namespace CalriBex
 
                     if (!brk && !(arg185 is ExcelMissing))
                     {
-                        if (arg185.Equals(true))
+                        if (XorPart(arg185))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2547,7 +2548,7 @@ namespace CalriBex
 
                     if (!brk && !(arg186 is ExcelMissing))
                     {
-                        if (arg186.Equals(true))
+                        if (XorPart(arg186))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2559,7 +2560,7 @@ namespace CalriBex
 
                     if (!brk && !(arg187 is ExcelMissing))
                     {
-                        if (arg187.Equals(true))
+                        if (XorPart(arg187))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2571,7 +2572,7 @@ namespace CalriBex
 
                     if (!brk && !(arg188 is ExcelMissing))
                     {
-                        if (arg188.Equals(true))
+                        if (XorPart(arg188))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2583,7 +2584,7 @@ namespace CalriBex
 
                     if (!brk && !(arg189 is ExcelMissing))
                     {
-                        if (arg189.Equals(true))
+                        if (XorPart(arg189))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2595,7 +2596,7 @@ namespace CalriBex
 
                     if (!brk && !(arg190 is ExcelMissing))
                     {
-                        if (arg190.Equals(true))
+                        if (XorPart(arg190))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2607,7 +2608,7 @@ namespace CalriBex
 
                     if (!brk && !(arg191 is ExcelMissing))
                     {
-                        if (arg191.Equals(true))
+                        if (XorPart(arg191))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2619,7 +2620,7 @@ namespace CalriBex
 
                     if (!brk && !(arg192 is ExcelMissing))
                     {
-                        if (arg192.Equals(true))
+                        if (XorPart(arg192))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2631,7 +2632,7 @@ namespace CalriBex
 
                     if (!brk && !(arg193 is ExcelMissing))
                     {
-                        if (arg193.Equals(true))
+                        if (XorPart(arg193))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2643,7 +2644,7 @@ namespace CalriBex
 
                     if (!brk && !(arg194 is ExcelMissing))
                     {
-                        if (arg194.Equals(true))
+                        if (XorPart(arg194))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2655,7 +2656,7 @@ namespace CalriBex
 
                     if (!brk && !(arg195 is ExcelMissing))
                     {
-                        if (arg195.Equals(true))
+                        if (XorPart(arg195))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2667,7 +2668,7 @@ namespace CalriBex
 
                     if (!brk && !(arg196 is ExcelMissing))
                     {
-                        if (arg196.Equals(true))
+                        if (XorPart(arg196))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2679,7 +2680,7 @@ namespace CalriBex
 
                     if (!brk && !(arg197 is ExcelMissing))
                     {
-                        if (arg197.Equals(true))
+                        if (XorPart(arg197))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2691,7 +2692,7 @@ namespace CalriBex
 
                     if (!brk && !(arg198 is ExcelMissing))
                     {
-                        if (arg198.Equals(true))
+                        if (XorPart(arg198))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2703,7 +2704,7 @@ namespace CalriBex
 
                     if (!brk && !(arg199 is ExcelMissing))
                     {
-                        if (arg199.Equals(true))
+                        if (XorPart(arg199))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2717,7 +2718,7 @@ namespace CalriBex
                     // at most 200.
                     if (!brk && !(arg200 is ExcelMissing))
                     {
-                        if (arg200.Equals(true))
+                        if (XorPart(arg200))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2729,7 +2730,7 @@ namespace CalriBex
 
                     if (!brk && !(arg201 is ExcelMissing))
                     {
-                        if (arg201.Equals(true))
+                        if (XorPart(arg201))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2741,7 +2742,7 @@ namespace CalriBex
 
                     if (!brk && !(arg202 is ExcelMissing))
                     {
-                        if (arg202.Equals(true))
+                        if (XorPart(arg202))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2753,7 +2754,7 @@ namespace CalriBex
 
                     if (!brk && !(arg203 is ExcelMissing))
                     {
-                        if (arg203.Equals(true))
+                        if (XorPart(arg203))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2765,7 +2766,7 @@ namespace CalriBex
 
                     if (!brk && !(arg204 is ExcelMissing))
                     {
-                        if (arg204.Equals(true))
+                        if (XorPart(arg204))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2777,7 +2778,7 @@ namespace CalriBex
 
                     if (!brk && !(arg205 is ExcelMissing))
                     {
-                        if (arg205.Equals(true))
+                        if (XorPart(arg205))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2789,7 +2790,7 @@ namespace CalriBex
 
                     if (!brk && !(arg206 is ExcelMissing))
                     {
-                        if (arg206.Equals(true))
+                        if (XorPart(arg206))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2801,7 +2802,7 @@ namespace CalriBex
 
                     if (!brk && !(arg207 is ExcelMissing))
                     {
-                        if (arg207.Equals(true))
+                        if (XorPart(arg207))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2813,7 +2814,7 @@ namespace CalriBex
 
                     if (!brk && !(arg208 is ExcelMissing))
                     {
-                        if (arg208.Equals(true))
+                        if (XorPart(arg208))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2825,7 +2826,7 @@ namespace CalriBex
 
                     if (!brk && !(arg209 is ExcelMissing))
                     {
-                        if (arg209.Equals(true))
+                        if (XorPart(arg209))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2837,7 +2838,7 @@ namespace CalriBex
 
                     if (!brk && !(arg210 is ExcelMissing))
                     {
-                        if (arg210.Equals(true))
+                        if (XorPart(arg210))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2849,7 +2850,7 @@ namespace CalriBex
 
                     if (!brk && !(arg211 is ExcelMissing))
                     {
-                        if (arg211.Equals(true))
+                        if (XorPart(arg211))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2861,7 +2862,7 @@ namespace CalriBex
 
                     if (!brk && !(arg212 is ExcelMissing))
                     {
-                        if (arg212.Equals(true))
+                        if (XorPart(arg212))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2873,7 +2874,7 @@ namespace CalriBex
 
                     if (!brk && !(arg213 is ExcelMissing))
                     {
-                        if (arg213.Equals(true))
+                        if (XorPart(arg213))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2885,7 +2886,7 @@ namespace CalriBex
 
                     if (!brk && !(arg214 is ExcelMissing))
                     {
-                        if (arg214.Equals(true))
+                        if (XorPart(arg214))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2897,7 +2898,7 @@ namespace CalriBex
 
                     if (!brk && !(arg215 is ExcelMissing))
                     {
-                        if (arg215.Equals(true))
+                        if (XorPart(arg215))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2909,7 +2910,7 @@ namespace CalriBex
 
                     if (!brk && !(arg216 is ExcelMissing))
                     {
-                        if (arg216.Equals(true))
+                        if (XorPart(arg216))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2921,7 +2922,7 @@ namespace CalriBex
 
                     if (!brk && !(arg217 is ExcelMissing))
                     {
-                        if (arg217.Equals(true))
+                        if (XorPart(arg217))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2933,7 +2934,7 @@ namespace CalriBex
 
                     if (!brk && !(arg218 is ExcelMissing))
                     {
-                        if (arg218.Equals(true))
+                        if (XorPart(arg218))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2945,7 +2946,7 @@ namespace CalriBex
 
                     if (!brk && !(arg219 is ExcelMissing))
                     {
-                        if (arg219.Equals(true))
+                        if (XorPart(arg219))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2957,7 +2958,7 @@ namespace CalriBex
 
                     if (!brk && !(arg220 is ExcelMissing))
                     {
-                        if (arg220.Equals(true))
+                        if (XorPart(arg220))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2969,7 +2970,7 @@ namespace CalriBex
 
                     if (!brk && !(arg221 is ExcelMissing))
                     {
-                        if (arg221.Equals(true))
+                        if (XorPart(arg221))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2981,7 +2982,7 @@ namespace CalriBex
 
                     if (!brk && !(arg222 is ExcelMissing))
                     {
-                        if (arg222.Equals(true))
+                        if (XorPart(arg222))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -2993,7 +2994,7 @@ namespace CalriBex
 
                     if (!brk && !(arg223 is ExcelMissing))
                     {
-                        if (arg223.Equals(true))
+                        if (XorPart(arg223))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -3005,7 +3006,7 @@ namespace CalriBex
 
                     if (!brk && !(arg224 is ExcelMissing))
                     {
-                        if (arg224.Equals(true))
+                        if (XorPart(arg224))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -3017,7 +3018,7 @@ namespace CalriBex
 
                     if (!brk && !(arg225 is ExcelMissing))
                     {
-                        if (arg225.Equals(true))
+                        if (XorPart(arg225))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -3029,7 +3030,7 @@ namespace CalriBex
 
                     if (!brk && !(arg226 is ExcelMissing))
                     {
-                        if (arg226.Equals(true))
+                        if (XorPart(arg226))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -3041,7 +3042,7 @@ namespace CalriBex
 
                     if (!brk && !(arg227 is ExcelMissing))
                     {
-                        if (arg227.Equals(true))
+                        if (XorPart(arg227))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -3053,7 +3054,7 @@ namespace CalriBex
 
                     if (!brk && !(arg228 is ExcelMissing))
                     {
-                        if (arg228.Equals(true))
+                        if (XorPart(arg228))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -3065,7 +3066,7 @@ namespace CalriBex
 
                     if (!brk && !(arg229 is ExcelMissing))
                     {
-                        if (arg229.Equals(true))
+                        if (XorPart(arg229))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -3077,7 +3078,7 @@ namespace CalriBex
 
                     if (!brk && !(arg230 is ExcelMissing))
                     {
-                        if (arg230.Equals(true))
+                        if (XorPart(arg230))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -3089,7 +3090,7 @@ namespace CalriBex
 
                     if (!brk && !(arg231 is ExcelMissing))
                     {
-                        if (arg231.Equals(true))
+                        if (XorPart(arg231))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -3101,7 +3102,7 @@ namespace CalriBex
 
                     if (!brk && !(arg232 is ExcelMissing))
                     {
-                        if (arg232.Equals(true))
+                        if (XorPart(arg232))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -3113,7 +3114,7 @@ namespace CalriBex
 
                     if (!brk && !(arg233 is ExcelMissing))
                     {
-                        if (arg233.Equals(true))
+                        if (XorPart(arg233))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -3125,7 +3126,7 @@ namespace CalriBex
 
                     if (!brk && !(arg234 is ExcelMissing))
                     {
-                        if (arg234.Equals(true))
+                        if (XorPart(arg234))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -3137,7 +3138,7 @@ namespace CalriBex
 
                     if (!brk && !(arg235 is ExcelMissing))
                     {
-                        if (arg235.Equals(true))
+                        if (XorPart(arg235))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -3149,7 +3150,7 @@ namespace CalriBex
 
                     if (!brk && !(arg236 is ExcelMissing))
                     {
-                        if (arg236.Equals(true))
+                        if (XorPart(arg236))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -3161,7 +3162,7 @@ namespace CalriBex
 
                     if (!brk && !(arg237 is ExcelMissing))
                     {
-                        if (arg237.Equals(true))
+                        if (XorPart(arg237))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -3173,7 +3174,7 @@ namespace CalriBex
 
                     if (!brk && !(arg238 is ExcelMissing))
                     {
-                        if (arg238.Equals(true))
+                        if (XorPart(arg238))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -3185,7 +3186,7 @@ namespace CalriBex
 
                     if (!brk && !(arg239 is ExcelMissing))
                     {
-                        if (arg239.Equals(true))
+                        if (XorPart(arg239))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -3197,7 +3198,7 @@ namespace CalriBex
 
                     if (!brk && !(arg240 is ExcelMissing))
                     {
-                        if (arg240.Equals(true))
+                        if (XorPart(arg240))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -3209,7 +3210,7 @@ namespace CalriBex
 
                     if (!brk && !(arg241 is ExcelMissing))
                     {
-                        if (arg241.Equals(true))
+                        if (XorPart(arg241))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -3221,7 +3222,7 @@ namespace CalriBex
 
                     if (!brk && !(arg242 is ExcelMissing))
                     {
-                        if (arg242.Equals(true))
+                        if (XorPart(arg242))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -3233,7 +3234,7 @@ namespace CalriBex
 
                     if (!brk && !(arg243 is ExcelMissing))
                     {
-                        if (arg243.Equals(true))
+                        if (XorPart(arg243))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -3245,7 +3246,7 @@ namespace CalriBex
 
                     if (!brk && !(arg244 is ExcelMissing))
                     {
-                        if (arg244.Equals(true))
+                        if (XorPart(arg244))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -3257,7 +3258,7 @@ namespace CalriBex
 
                     if (!brk && !(arg245 is ExcelMissing))
                     {
-                        if (arg245.Equals(true))
+                        if (XorPart(arg245))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -3269,7 +3270,7 @@ namespace CalriBex
 
                     if (!brk && !(arg246 is ExcelMissing))
                     {
-                        if (arg246.Equals(true))
+                        if (XorPart(arg246))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -3281,7 +3282,7 @@ namespace CalriBex
 
                     if (!brk && !(arg247 is ExcelMissing))
                     {
-                        if (arg247.Equals(true))
+                        if (XorPart(arg247))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -3293,7 +3294,7 @@ namespace CalriBex
 
                     if (!brk && !(arg248 is ExcelMissing))
                     {
-                        if (arg248.Equals(true))
+                        if (XorPart(arg248))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -3305,7 +3306,7 @@ namespace CalriBex
 
                     if (!brk && !(arg249 is ExcelMissing))
                     {
-                        if (arg249.Equals(true))
+                        if (XorPart(arg249))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -3317,7 +3318,7 @@ namespace CalriBex
 
                     if (!brk && !(arg250 is ExcelMissing))
                     {
-                        if (arg250.Equals(true))
+                        if (XorPart(arg250))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -3329,7 +3330,7 @@ namespace CalriBex
 
                     if (!brk && !(arg251 is ExcelMissing))
                     {
-                        if (arg251.Equals(true))
+                        if (XorPart(arg251))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -3341,7 +3342,7 @@ namespace CalriBex
 
                     if (!brk && !(arg252 is ExcelMissing))
                     {
-                        if (arg252.Equals(true))
+                        if (XorPart(arg252))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -3353,7 +3354,7 @@ namespace CalriBex
 
                     if (!brk && !(arg253 is ExcelMissing))
                     {
-                        if (arg253.Equals(true))
+                        if (XorPart(arg253))
                         {
                             trueCount = trueCount + 1;
                         }
@@ -3368,7 +3369,7 @@ namespace CalriBex
                     // values and a FALSE here, the count is 253 and the result is TRUE.
                     if (!brk && !(arg254 is ExcelMissing))
                     {
-                        if (arg254.Equals(true))
+                        if (XorPart(arg254))
                         {
                             // This is the highest trueCount can go: 254.
                             trueCount = trueCount + 1;
@@ -3394,7 +3395,8 @@ namespace CalriBex
                     {
                         // A count of zero or any even count returns FALSE. This includes calls
                         // where no argument is a boolean true, such as a single FALSE, only
-                        // numbers, only text, only blank cells or only ranges.
+                        // numbers, only text, only blank cells or only ranges with an even number of
+                        // TRUE cells.
                         return false;
                     }
                 }
@@ -3413,6 +3415,14 @@ namespace CalriBex
                 // argument is read on this path, so the result does not depend on what was passed.
                 return ExcelError.ExcelErrorName;
             }
+        }
+
+        // An argument's part in pwrXOR: a TRUE, or a range holding an odd number of TRUE cells,
+        // each of which turns the result over once.
+        private static bool XorPart(object arg)
+        {
+            object[,] range = arg as object[,];
+            return range == null ? arg.Equals(true) : range.Cast<object>().Count(cell => cell.Equals(true)) % 2 != 0;
         }
         #endregion
     }

@@ -124,8 +124,10 @@ namespace CalriBex
                     dReturn = 0F;
                     // The Chart instance exists only to reach its statistics helper. Arguments it
                     // rejects raise exceptions that come back as #N/A.
-                    System.Windows.Forms.DataVisualization.Charting.Chart objChart = new System.Windows.Forms.DataVisualization.Charting.Chart();
-                    dReturn = objChart.DataManipulator.Statistics.GammaFunction(Number);
+                    using (System.Windows.Forms.DataVisualization.Charting.Chart objChart = new System.Windows.Forms.DataVisualization.Charting.Chart())
+                    {
+                        dReturn = objChart.DataManipulator.Statistics.GammaFunction(Number);
+                    }
                     return dReturn;
                 }
 
@@ -590,94 +592,94 @@ namespace CalriBex
                     if (!(text2[0, 0] is ExcelMissing))
                     {
                         sConcatenate = pwrCONCATENATE(text2, delimiter, "ROWS", ignore_empty);
-                        // A delimiter goes in only before a non-empty piece, so a range that joins
+                        // A delimiter goes in only between non-empty pieces, so a range that joins
                         // to nothing adds no separator. For "a", an empty range and "b" with "-",
-                        // the result is "a-b".
-                        if (sConcatenate.ToString().Length > 0)
+                        // the result is "a-b"; for an empty range and "b", it is "b".
+                        if (sConcatenate.ToString().Length > 0 && sReturn.ToString().Length > 0)
                             sReturn = sReturn + delimiter;
                         sReturn = sReturn + sConcatenate.ToString();
                     }
                     if (!(text3[0, 0] is ExcelMissing))
                     {
                         sConcatenate = pwrCONCATENATE(text3, delimiter, "ROWS", ignore_empty);
-                        if (sConcatenate.ToString().Length > 0)
+                        if (sConcatenate.ToString().Length > 0 && sReturn.ToString().Length > 0)
                             sReturn = sReturn + delimiter;
                         sReturn = sReturn + sConcatenate.ToString();
                     }
                     if (!(text4[0, 0] is ExcelMissing))
                     {
                         sConcatenate = pwrCONCATENATE(text4, delimiter, "ROWS", ignore_empty);
-                        if (sConcatenate.ToString().Length > 0)
+                        if (sConcatenate.ToString().Length > 0 && sReturn.ToString().Length > 0)
                             sReturn = sReturn + delimiter;
                         sReturn = sReturn + sConcatenate.ToString();
                     }
                     if (!(text5[0, 0] is ExcelMissing))
                     {
                         sConcatenate = pwrCONCATENATE(text5, delimiter, "ROWS", ignore_empty);
-                        if (sConcatenate.ToString().Length > 0)
+                        if (sConcatenate.ToString().Length > 0 && sReturn.ToString().Length > 0)
                             sReturn = sReturn + delimiter;
                         sReturn = sReturn + sConcatenate.ToString();
                     }
                     if (!(text6[0, 0] is ExcelMissing))
                     {
                         sConcatenate = pwrCONCATENATE(text6, delimiter, "ROWS", ignore_empty);
-                        if (sConcatenate.ToString().Length > 0)
+                        if (sConcatenate.ToString().Length > 0 && sReturn.ToString().Length > 0)
                             sReturn = sReturn + delimiter;
                         sReturn = sReturn + sConcatenate.ToString();
                     }
                     if (!(text7[0, 0] is ExcelMissing))
                     {
                         sConcatenate = pwrCONCATENATE(text7, delimiter, "ROWS", ignore_empty);
-                        if (sConcatenate.ToString().Length > 0)
+                        if (sConcatenate.ToString().Length > 0 && sReturn.ToString().Length > 0)
                             sReturn = sReturn + delimiter;
                         sReturn = sReturn + sConcatenate.ToString();
                     }
                     if (!(text8[0, 0] is ExcelMissing))
                     {
                         sConcatenate = pwrCONCATENATE(text8, delimiter, "ROWS", ignore_empty);
-                        if (sConcatenate.ToString().Length > 0)
+                        if (sConcatenate.ToString().Length > 0 && sReturn.ToString().Length > 0)
                             sReturn = sReturn + delimiter;
                         sReturn = sReturn + sConcatenate.ToString();
                     }
                     if (!(text9[0, 0] is ExcelMissing))
                     {
                         sConcatenate = pwrCONCATENATE(text9, delimiter, "ROWS", ignore_empty);
-                        if (sConcatenate.ToString().Length > 0)
+                        if (sConcatenate.ToString().Length > 0 && sReturn.ToString().Length > 0)
                             sReturn = sReturn + delimiter;
                         sReturn = sReturn + sConcatenate.ToString();
                     }
                     if (!(text10[0, 0] is ExcelMissing))
                     {
                         sConcatenate = pwrCONCATENATE(text10, delimiter, "ROWS", ignore_empty);
-                        if (sConcatenate.ToString().Length > 0)
+                        if (sConcatenate.ToString().Length > 0 && sReturn.ToString().Length > 0)
                             sReturn = sReturn + delimiter;
                         sReturn = sReturn + sConcatenate.ToString();
                     }
                     if (!(text11[0, 0] is ExcelMissing))
                     {
                         sConcatenate = pwrCONCATENATE(text11, delimiter, "ROWS", ignore_empty);
-                        if (sConcatenate.ToString().Length > 0)
+                        if (sConcatenate.ToString().Length > 0 && sReturn.ToString().Length > 0)
                             sReturn = sReturn + delimiter;
                         sReturn = sReturn + sConcatenate.ToString();
                     }
                     if (!(text12[0, 0] is ExcelMissing))
                     {
                         sConcatenate = pwrCONCATENATE(text12, delimiter, "ROWS", ignore_empty);
-                        if (sConcatenate.ToString().Length > 0)
+                        if (sConcatenate.ToString().Length > 0 && sReturn.ToString().Length > 0)
                             sReturn = sReturn + delimiter;
                         sReturn = sReturn + sConcatenate.ToString();
                     }
                     if (!(text13[0, 0] is ExcelMissing))
                     {
                         sConcatenate = pwrCONCATENATE(text13, delimiter, "ROWS", ignore_empty);
-                        if (sConcatenate.ToString().Length > 0)
+                        if (sConcatenate.ToString().Length > 0 && sReturn.ToString().Length > 0)
                             sReturn = sReturn + delimiter;
                         sReturn = sReturn + sConcatenate.ToString();
                     }
                     if (!(text14[0, 0] is ExcelMissing))
                     {
                         sConcatenate = pwrCONCATENATE(text14, delimiter, "ROWS", ignore_empty);
-                        if (sConcatenate.ToString().Length > 0)
+                        if (sConcatenate.ToString().Length > 0 && sReturn.ToString().Length > 0)
                             sReturn = sReturn + delimiter;
                         sReturn = sReturn + sConcatenate.ToString();
                     }
@@ -685,112 +687,112 @@ namespace CalriBex
                     if (!(text15[0, 0] is ExcelMissing))
                     {
                         sConcatenate = pwrCONCATENATE(text15, delimiter, "ROWS", ignore_empty);
-                        if (sConcatenate.ToString().Length > 0)
+                        if (sConcatenate.ToString().Length > 0 && sReturn.ToString().Length > 0)
                             sReturn = sReturn + delimiter;
                         sReturn = sReturn + sConcatenate.ToString();
                     }
                     if (!(text16[0, 0] is ExcelMissing))
                     {
                         sConcatenate = pwrCONCATENATE(text16, delimiter, "ROWS", ignore_empty);
-                        if (sConcatenate.ToString().Length > 0)
+                        if (sConcatenate.ToString().Length > 0 && sReturn.ToString().Length > 0)
                             sReturn = sReturn + delimiter;
                         sReturn = sReturn + sConcatenate.ToString();
                     }
                     if (!(text17[0, 0] is ExcelMissing))
                     {
                         sConcatenate = pwrCONCATENATE(text17, delimiter, "ROWS", ignore_empty);
-                        if (sConcatenate.ToString().Length > 0)
+                        if (sConcatenate.ToString().Length > 0 && sReturn.ToString().Length > 0)
                             sReturn = sReturn + delimiter;
                         sReturn = sReturn + sConcatenate.ToString();
                     }
                     if (!(text18[0, 0] is ExcelMissing))
                     {
                         sConcatenate = pwrCONCATENATE(text18, delimiter, "ROWS", ignore_empty);
-                        if (sConcatenate.ToString().Length > 0)
+                        if (sConcatenate.ToString().Length > 0 && sReturn.ToString().Length > 0)
                             sReturn = sReturn + delimiter;
                         sReturn = sReturn + sConcatenate.ToString();
                     }
                     if (!(text19[0, 0] is ExcelMissing))
                     {
                         sConcatenate = pwrCONCATENATE(text19, delimiter, "ROWS", ignore_empty);
-                        if (sConcatenate.ToString().Length > 0)
+                        if (sConcatenate.ToString().Length > 0 && sReturn.ToString().Length > 0)
                             sReturn = sReturn + delimiter;
                         sReturn = sReturn + sConcatenate.ToString();
                     }
                     if (!(text20[0, 0] is ExcelMissing))
                     {
                         sConcatenate = pwrCONCATENATE(text20, delimiter, "ROWS", ignore_empty);
-                        if (sConcatenate.ToString().Length > 0)
+                        if (sConcatenate.ToString().Length > 0 && sReturn.ToString().Length > 0)
                             sReturn = sReturn + delimiter;
                         sReturn = sReturn + sConcatenate.ToString();
                     }
                     if (!(text21[0, 0] is ExcelMissing))
                     {
                         sConcatenate = pwrCONCATENATE(text21, delimiter, "ROWS", ignore_empty);
-                        if (sConcatenate.ToString().Length > 0)
+                        if (sConcatenate.ToString().Length > 0 && sReturn.ToString().Length > 0)
                             sReturn = sReturn + delimiter;
                         sReturn = sReturn + sConcatenate.ToString();
                     }
                     if (!(text22[0, 0] is ExcelMissing))
                     {
                         sConcatenate = pwrCONCATENATE(text22, delimiter, "ROWS", ignore_empty);
-                        if (sConcatenate.ToString().Length > 0)
+                        if (sConcatenate.ToString().Length > 0 && sReturn.ToString().Length > 0)
                             sReturn = sReturn + delimiter;
                         sReturn = sReturn + sConcatenate.ToString();
                     }
                     if (!(text23[0, 0] is ExcelMissing))
                     {
                         sConcatenate = pwrCONCATENATE(text23, delimiter, "ROWS", ignore_empty);
-                        if (sConcatenate.ToString().Length > 0)
+                        if (sConcatenate.ToString().Length > 0 && sReturn.ToString().Length > 0)
                             sReturn = sReturn + delimiter;
                         sReturn = sReturn + sConcatenate.ToString();
                     }
                     if (!(text24[0, 0] is ExcelMissing))
                     {
                         sConcatenate = pwrCONCATENATE(text24, delimiter, "ROWS", ignore_empty);
-                        if (sConcatenate.ToString().Length > 0)
+                        if (sConcatenate.ToString().Length > 0 && sReturn.ToString().Length > 0)
                             sReturn = sReturn + delimiter;
                         sReturn = sReturn + sConcatenate.ToString();
                     }
                     if (!(text25[0, 0] is ExcelMissing))
                     {
                         sConcatenate = pwrCONCATENATE(text25, delimiter, "ROWS", ignore_empty);
-                        if (sConcatenate.ToString().Length > 0)
+                        if (sConcatenate.ToString().Length > 0 && sReturn.ToString().Length > 0)
                             sReturn = sReturn + delimiter;
                         sReturn = sReturn + sConcatenate.ToString();
                     }
                     if (!(text26[0, 0] is ExcelMissing))
                     {
                         sConcatenate = pwrCONCATENATE(text26, delimiter, "ROWS", ignore_empty);
-                        if (sConcatenate.ToString().Length > 0)
+                        if (sConcatenate.ToString().Length > 0 && sReturn.ToString().Length > 0)
                             sReturn = sReturn + delimiter;
                         sReturn = sReturn + sConcatenate.ToString();
                     }
                     if (!(text27[0, 0] is ExcelMissing))
                     {
                         sConcatenate = pwrCONCATENATE(text27, delimiter, "ROWS", ignore_empty);
-                        if (sConcatenate.ToString().Length > 0)
+                        if (sConcatenate.ToString().Length > 0 && sReturn.ToString().Length > 0)
                             sReturn = sReturn + delimiter;
                         sReturn = sReturn + sConcatenate.ToString();
                     }
                     if (!(text28[0, 0] is ExcelMissing))
                     {
                         sConcatenate = pwrCONCATENATE(text28, delimiter, "ROWS", ignore_empty);
-                        if (sConcatenate.ToString().Length > 0)
+                        if (sConcatenate.ToString().Length > 0 && sReturn.ToString().Length > 0)
                             sReturn = sReturn + delimiter;
                         sReturn = sReturn + sConcatenate.ToString();
                     }
                     if (!(text29[0, 0] is ExcelMissing))
                     {
                         sConcatenate = pwrCONCATENATE(text29, delimiter, "ROWS", ignore_empty);
-                        if (sConcatenate.ToString().Length > 0)
+                        if (sConcatenate.ToString().Length > 0 && sReturn.ToString().Length > 0)
                             sReturn = sReturn + delimiter;
                         sReturn = sReturn + sConcatenate.ToString();
                     }
                     if (!(text30[0, 0] is ExcelMissing))
                     {
                         sConcatenate = pwrCONCATENATE(text30, delimiter, "ROWS", ignore_empty);
-                        if (sConcatenate.ToString().Length > 0)
+                        if (sConcatenate.ToString().Length > 0 && sReturn.ToString().Length > 0)
                             sReturn = sReturn + delimiter;
                         sReturn = sReturn + sConcatenate.ToString();
                     }

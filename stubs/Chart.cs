@@ -4,9 +4,11 @@ using System;
 
 namespace System.Windows.Forms.DataVisualization.Charting
 {
-    public class Chart
+    public class Chart : IDisposable
     {
         public DataManipulator DataManipulator { get; } = new DataManipulator();
+
+        public void Dispose() { }
     }
 
     public class DataManipulator

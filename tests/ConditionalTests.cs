@@ -14,6 +14,9 @@ namespace CalriBex.Tests
         {
             Assert.Equal("15", Run("pwrMAXIFS", Values, Regions, "east"));
             Assert.Equal("7", Run("pwrMINIFS", Values, Regions, "East"));
+            // A matching cell that is text or blank is left out, not an error.
+            Assert.Equal("10", Run("pwrMAXIFS", "{10;\"x\";7;}", "{1;1;1;1}", "1"));
+            Assert.Equal("7", Run("pwrMINIFS", "{10;\"x\";7;}", "{1;1;1;1}", "1"));
         }
 
         [Fact]

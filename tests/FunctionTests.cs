@@ -107,7 +107,7 @@ namespace CalriBex.Tests
             {
                 string text = Run("pwrRANDOMTEXT", "4", "2");
                 int words = text.Split(' ').Length;
-                Assert.InRange(words, 2, 3);
+                Assert.InRange(words, 2, 4);
                 Assert.True(char.IsUpper(text[0]) && text.EndsWith(".") && !text.EndsWith(".."));
                 Assert.Contains(Run("pwrRANDFROMRANGE", "{1,2;3,4}"), new[] { "1", "2", "3", "4" });
                 // Values after the first omitted one are not in the set.
@@ -134,6 +134,8 @@ namespace CalriBex.Tests
             // Only a boolean TRUE counts, not the number 1.
             Assert.Equal("TRUE", Run("pwrXOR", "TRUE", "1"));
             Assert.Equal("FALSE", Run("pwrXOR", "TRUE", "TRUE"));
+            // A range counts its TRUE cells.
+            Assert.Equal("TRUE", Run("pwrXOR", "{TRUE,FALSE}", "FALSE"));
             // Counting stops at the first omitted argument.
             Assert.Equal("TRUE", Run("pwrXOR", "TRUE", "", "TRUE"));
             Assert.Equal("b", Run("pwrSWITCH", "2", "1", "a", "2", "b"));

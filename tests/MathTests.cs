@@ -35,6 +35,7 @@ namespace CalriBex.Tests
         public void ConvertsBasesAndRomanNumerals()
         {
             Assert.Equal("1990", Run("pwrARABIC", "mcmxc"));
+            Assert.Equal("#VALUE!", Run("pwrARABIC", "IM"));
             Assert.Equal("00FF", Run("pwrBASE", "255", "16", "4"));
             Assert.Equal("-00FF", Run("pwrBASE", "-255", "16", "4"));
             Assert.Equal("0", Run("pwrBASE", "0", "2"));
@@ -65,6 +66,13 @@ namespace CalriBex.Tests
             Assert.Equal("16", Run("pwrBITLSHIFT", "4", "2"));
             Assert.Equal("3", Run("pwrBITRSHIFT", "13", "2"));
             Assert.Equal("#VALUE!", Run("pwrBITAND", "-1", "2"));
+            // 32-bit masks, whose product does not fit a long.
+            Assert.Equal("4294967295", Run("pwrBITAND", "4294967295", "4294967295"));
+            Assert.Equal("4294967295", Run("pwrBITOR", "4294967295", "4294967295"));
+            Assert.Equal("0", Run("pwrBITXOR", "4294967295", "4294967295"));
+            // A negative count shifts the other way.
+            Assert.Equal("4", Run("pwrBITLSHIFT", "16", "-2"));
+            Assert.Equal("64", Run("pwrBITRSHIFT", "16", "-2"));
         }
 
         [Fact]
@@ -90,6 +98,7 @@ namespace CalriBex.Tests
             Assert.Equal("#VALUE!", Run("pwrDAYS", "x", "2021-02-01"));
             Assert.Equal("53", Run("pwrISOWEEKNUM", "2021-01-03"));
             Assert.Equal("1", Run("pwrISOWEEKNUM", "2021-01-04"));
+            Assert.Equal("1", Run("pwrISOWEEKNUM", "2008-12-29"));
         }
 
         [Fact]

@@ -53,6 +53,7 @@ namespace CalriBex.Tests
             Assert.Equal("a-b-c", Run("pwrTEXTJOIN", "-", "TRUE", "a", "b", "c"));
             Assert.Equal("a-b-c", Run("pwrTEXTJOIN", "-", "TRUE", "{\"a\",,\"b\"}", "c"));
             Assert.Equal("a--b-c", Run("pwrTEXTJOIN", "-", "FALSE", "{\"a\",,\"b\"}", "c"));
+            Assert.Equal("b", Run("pwrTEXTJOIN", "-", "TRUE", "{,}", "b"));
             Assert.Equal("ab", Run("pwrCONCAT", "a", "b"));
             Assert.Equal("abc", Run("pwrCONCAT", "{\"a\",\"b\"}", "c"));
         }
