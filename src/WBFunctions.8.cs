@@ -14,9 +14,10 @@ namespace CalriBex
         /// reference as ExcelEmpty, a number as double, text as string, an error as ExcelError and
         /// a multi-cell range as an object[,] array. The XorPart tests below count only a boxed
         /// bool holding true, or a range with an odd number of such cells. Every other value counts
-        /// as not TRUE, including the number 1, the text "TRUE" and an error value. The parameter list and the chain of blocks
-        /// below must stay in step, one block per parameter in the same order. A parameter without
-        /// its own block would still be accepted from the sheet but would never be read.
+        /// as not TRUE, including the number 1, the text "TRUE" and an error value. The parameter
+        /// list and the chain of blocks below must stay in step, one block per parameter in the
+        /// same order. A parameter without its own block would still be accepted from the sheet
+        /// but would never be read.
         /// </summary>
         [ExcelFunction(Description = "pwrXOR returns the logical exclusive OR of all arguments.", Category = "QuanoRex")]
         public static object pwrXOR([ExcelArgument(Name = "logical1")]object arg1,
