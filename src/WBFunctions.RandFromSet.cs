@@ -297,7 +297,7 @@ namespace CalriBex {
 	  bool niladic = false;
 	  // Only indices 0 to 253 are written, one per parameter. With at most 254 values collected,
 	  // Next never returns an index above 253.
-	  object[] monster = new object[255];
+	  object[] collected = new object[255];
 	  // Collection ends at the first argument Excel-DNA passes as ExcelMissing. Once niladic is
 	  // true, every later test fails, so values after a gap are dropped even if supplied:
 	  // =pwrRANDFROMSET(1,,3) collects only 1 and always returns 1. Only ExcelMissing ends the
@@ -308,7 +308,7 @@ namespace CalriBex {
 	    // The slot index equals the argument position and numArgs equals the count. Because
 	    // collection stops at the first gap, the filled slots are always exactly 0 to numArgs - 1,
 	    // which the pick at the end relies on.
-	    monster[0] = arg0;
+	    collected[0] = arg0;
 	    numArgs++;
 	  } else {
 	    // niladic is never set back to false in this method, so this single flag ends collection
@@ -319,1520 +319,1520 @@ namespace CalriBex {
 	  // present. With arg0 present and arg1 missing, numArgs ends at 1 and all later arguments are
 	  // skipped.
 	  if (niladic == false && (!(arg1 is ExcelMissing))) {
-	    monster[1] = arg1;
+	    collected[1] = arg1;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg2 is ExcelMissing))) {
-	    monster[2] = arg2;
+	    collected[2] = arg2;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg3 is ExcelMissing))) {
-	    monster[3] = arg3;
+	    collected[3] = arg3;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg4 is ExcelMissing))) {
-	    monster[4] = arg4;
+	    collected[4] = arg4;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg5 is ExcelMissing))) {
-	    monster[5] = arg5;
+	    collected[5] = arg5;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg6 is ExcelMissing))) {
-	    monster[6] = arg6;
+	    collected[6] = arg6;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg7 is ExcelMissing))) {
-	    monster[7] = arg7;
+	    collected[7] = arg7;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg8 is ExcelMissing))) {
-	    monster[8] = arg8;
+	    collected[8] = arg8;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg9 is ExcelMissing))) {
-	    monster[9] = arg9;
+	    collected[9] = arg9;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg10 is ExcelMissing))) {
-	    monster[10] = arg10;
+	    collected[10] = arg10;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg11 is ExcelMissing))) {
-	    monster[11] = arg11;
+	    collected[11] = arg11;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg12 is ExcelMissing))) {
-	    monster[12] = arg12;
+	    collected[12] = arg12;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg13 is ExcelMissing))) {
-	    monster[13] = arg13;
+	    collected[13] = arg13;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg14 is ExcelMissing))) {
-	    monster[14] = arg14;
+	    collected[14] = arg14;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg15 is ExcelMissing))) {
-	    monster[15] = arg15;
+	    collected[15] = arg15;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg16 is ExcelMissing))) {
-	    monster[16] = arg16;
+	    collected[16] = arg16;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg17 is ExcelMissing))) {
-	    monster[17] = arg17;
+	    collected[17] = arg17;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg18 is ExcelMissing))) {
-	    monster[18] = arg18;
+	    collected[18] = arg18;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg19 is ExcelMissing))) {
-	    monster[19] = arg19;
+	    collected[19] = arg19;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg20 is ExcelMissing))) {
-	    monster[20] = arg20;
+	    collected[20] = arg20;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg21 is ExcelMissing))) {
-	    monster[21] = arg21;
+	    collected[21] = arg21;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg22 is ExcelMissing))) {
-	    monster[22] = arg22;
+	    collected[22] = arg22;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg23 is ExcelMissing))) {
-	    monster[23] = arg23;
+	    collected[23] = arg23;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg24 is ExcelMissing))) {
-	    monster[24] = arg24;
+	    collected[24] = arg24;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg25 is ExcelMissing))) {
-	    monster[25] = arg25;
+	    collected[25] = arg25;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg26 is ExcelMissing))) {
-	    monster[26] = arg26;
+	    collected[26] = arg26;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg27 is ExcelMissing))) {
-	    monster[27] = arg27;
+	    collected[27] = arg27;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg28 is ExcelMissing))) {
-	    monster[28] = arg28;
+	    collected[28] = arg28;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg29 is ExcelMissing))) {
-	    monster[29] = arg29;
+	    collected[29] = arg29;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg30 is ExcelMissing))) {
-	    monster[30] = arg30;
+	    collected[30] = arg30;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg31 is ExcelMissing))) {
-	    monster[31] = arg31;
+	    collected[31] = arg31;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg32 is ExcelMissing))) {
-	    monster[32] = arg32;
+	    collected[32] = arg32;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg33 is ExcelMissing))) {
-	    monster[33] = arg33;
+	    collected[33] = arg33;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg34 is ExcelMissing))) {
-	    monster[34] = arg34;
+	    collected[34] = arg34;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg35 is ExcelMissing))) {
-	    monster[35] = arg35;
+	    collected[35] = arg35;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg36 is ExcelMissing))) {
-	    monster[36] = arg36;
+	    collected[36] = arg36;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg37 is ExcelMissing))) {
-	    monster[37] = arg37;
+	    collected[37] = arg37;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg38 is ExcelMissing))) {
-	    monster[38] = arg38;
+	    collected[38] = arg38;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg39 is ExcelMissing))) {
-	    monster[39] = arg39;
+	    collected[39] = arg39;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg40 is ExcelMissing))) {
-	    monster[40] = arg40;
+	    collected[40] = arg40;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg41 is ExcelMissing))) {
-	    monster[41] = arg41;
+	    collected[41] = arg41;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg42 is ExcelMissing))) {
-	    monster[42] = arg42;
+	    collected[42] = arg42;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg43 is ExcelMissing))) {
-	    monster[43] = arg43;
+	    collected[43] = arg43;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg44 is ExcelMissing))) {
-	    monster[44] = arg44;
+	    collected[44] = arg44;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg45 is ExcelMissing))) {
-	    monster[45] = arg45;
+	    collected[45] = arg45;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg46 is ExcelMissing))) {
-	    monster[46] = arg46;
+	    collected[46] = arg46;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg47 is ExcelMissing))) {
-	    monster[47] = arg47;
+	    collected[47] = arg47;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg48 is ExcelMissing))) {
-	    monster[48] = arg48;
+	    collected[48] = arg48;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg49 is ExcelMissing))) {
-	    monster[49] = arg49;
+	    collected[49] = arg49;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg50 is ExcelMissing))) {
-	    monster[50] = arg50;
+	    collected[50] = arg50;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg51 is ExcelMissing))) {
-	    monster[51] = arg51;
+	    collected[51] = arg51;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg52 is ExcelMissing))) {
-	    monster[52] = arg52;
+	    collected[52] = arg52;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg53 is ExcelMissing))) {
-	    monster[53] = arg53;
+	    collected[53] = arg53;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg54 is ExcelMissing))) {
-	    monster[54] = arg54;
+	    collected[54] = arg54;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg55 is ExcelMissing))) {
-	    monster[55] = arg55;
+	    collected[55] = arg55;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg56 is ExcelMissing))) {
-	    monster[56] = arg56;
+	    collected[56] = arg56;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg57 is ExcelMissing))) {
-	    monster[57] = arg57;
+	    collected[57] = arg57;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg58 is ExcelMissing))) {
-	    monster[58] = arg58;
+	    collected[58] = arg58;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg59 is ExcelMissing))) {
-	    monster[59] = arg59;
+	    collected[59] = arg59;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg60 is ExcelMissing))) {
-	    monster[60] = arg60;
+	    collected[60] = arg60;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg61 is ExcelMissing))) {
-	    monster[61] = arg61;
+	    collected[61] = arg61;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg62 is ExcelMissing))) {
-	    monster[62] = arg62;
+	    collected[62] = arg62;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg63 is ExcelMissing))) {
-	    monster[63] = arg63;
+	    collected[63] = arg63;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg64 is ExcelMissing))) {
-	    monster[64] = arg64;
+	    collected[64] = arg64;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg65 is ExcelMissing))) {
-	    monster[65] = arg65;
+	    collected[65] = arg65;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg66 is ExcelMissing))) {
-	    monster[66] = arg66;
+	    collected[66] = arg66;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg67 is ExcelMissing))) {
-	    monster[67] = arg67;
+	    collected[67] = arg67;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg68 is ExcelMissing))) {
-	    monster[68] = arg68;
+	    collected[68] = arg68;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg69 is ExcelMissing))) {
-	    monster[69] = arg69;
+	    collected[69] = arg69;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg70 is ExcelMissing))) {
-	    monster[70] = arg70;
+	    collected[70] = arg70;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg71 is ExcelMissing))) {
-	    monster[71] = arg71;
+	    collected[71] = arg71;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg72 is ExcelMissing))) {
-	    monster[72] = arg72;
+	    collected[72] = arg72;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg73 is ExcelMissing))) {
-	    monster[73] = arg73;
+	    collected[73] = arg73;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg74 is ExcelMissing))) {
-	    monster[74] = arg74;
+	    collected[74] = arg74;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg75 is ExcelMissing))) {
-	    monster[75] = arg75;
+	    collected[75] = arg75;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg76 is ExcelMissing))) {
-	    monster[76] = arg76;
+	    collected[76] = arg76;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg77 is ExcelMissing))) {
-	    monster[77] = arg77;
+	    collected[77] = arg77;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg78 is ExcelMissing))) {
-	    monster[78] = arg78;
+	    collected[78] = arg78;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg79 is ExcelMissing))) {
-	    monster[79] = arg79;
+	    collected[79] = arg79;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg80 is ExcelMissing))) {
-	    monster[80] = arg80;
+	    collected[80] = arg80;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg81 is ExcelMissing))) {
-	    monster[81] = arg81;
+	    collected[81] = arg81;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg82 is ExcelMissing))) {
-	    monster[82] = arg82;
+	    collected[82] = arg82;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg83 is ExcelMissing))) {
-	    monster[83] = arg83;
+	    collected[83] = arg83;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg84 is ExcelMissing))) {
-	    monster[84] = arg84;
+	    collected[84] = arg84;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg85 is ExcelMissing))) {
-	    monster[85] = arg85;
+	    collected[85] = arg85;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg86 is ExcelMissing))) {
-	    monster[86] = arg86;
+	    collected[86] = arg86;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg87 is ExcelMissing))) {
-	    monster[87] = arg87;
+	    collected[87] = arg87;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg88 is ExcelMissing))) {
-	    monster[88] = arg88;
+	    collected[88] = arg88;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg89 is ExcelMissing))) {
-	    monster[89] = arg89;
+	    collected[89] = arg89;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg90 is ExcelMissing))) {
-	    monster[90] = arg90;
+	    collected[90] = arg90;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg91 is ExcelMissing))) {
-	    monster[91] = arg91;
+	    collected[91] = arg91;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg92 is ExcelMissing))) {
-	    monster[92] = arg92;
+	    collected[92] = arg92;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg93 is ExcelMissing))) {
-	    monster[93] = arg93;
+	    collected[93] = arg93;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg94 is ExcelMissing))) {
-	    monster[94] = arg94;
+	    collected[94] = arg94;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg95 is ExcelMissing))) {
-	    monster[95] = arg95;
+	    collected[95] = arg95;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg96 is ExcelMissing))) {
-	    monster[96] = arg96;
+	    collected[96] = arg96;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg97 is ExcelMissing))) {
-	    monster[97] = arg97;
+	    collected[97] = arg97;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg98 is ExcelMissing))) {
-	    monster[98] = arg98;
+	    collected[98] = arg98;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg99 is ExcelMissing))) {
-	    monster[99] = arg99;
+	    collected[99] = arg99;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg100 is ExcelMissing))) {
-	    monster[100] = arg100;
+	    collected[100] = arg100;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg101 is ExcelMissing))) {
-	    monster[101] = arg101;
+	    collected[101] = arg101;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg102 is ExcelMissing))) {
-	    monster[102] = arg102;
+	    collected[102] = arg102;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg103 is ExcelMissing))) {
-	    monster[103] = arg103;
+	    collected[103] = arg103;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg104 is ExcelMissing))) {
-	    monster[104] = arg104;
+	    collected[104] = arg104;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg105 is ExcelMissing))) {
-	    monster[105] = arg105;
+	    collected[105] = arg105;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg106 is ExcelMissing))) {
-	    monster[106] = arg106;
+	    collected[106] = arg106;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg107 is ExcelMissing))) {
-	    monster[107] = arg107;
+	    collected[107] = arg107;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg108 is ExcelMissing))) {
-	    monster[108] = arg108;
+	    collected[108] = arg108;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg109 is ExcelMissing))) {
-	    monster[109] = arg109;
+	    collected[109] = arg109;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg110 is ExcelMissing))) {
-	    monster[110] = arg110;
+	    collected[110] = arg110;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg111 is ExcelMissing))) {
-	    monster[111] = arg111;
+	    collected[111] = arg111;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg112 is ExcelMissing))) {
-	    monster[112] = arg112;
+	    collected[112] = arg112;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg113 is ExcelMissing))) {
-	    monster[113] = arg113;
+	    collected[113] = arg113;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg114 is ExcelMissing))) {
-	    monster[114] = arg114;
+	    collected[114] = arg114;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg115 is ExcelMissing))) {
-	    monster[115] = arg115;
+	    collected[115] = arg115;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg116 is ExcelMissing))) {
-	    monster[116] = arg116;
+	    collected[116] = arg116;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg117 is ExcelMissing))) {
-	    monster[117] = arg117;
+	    collected[117] = arg117;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg118 is ExcelMissing))) {
-	    monster[118] = arg118;
+	    collected[118] = arg118;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg119 is ExcelMissing))) {
-	    monster[119] = arg119;
+	    collected[119] = arg119;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg120 is ExcelMissing))) {
-	    monster[120] = arg120;
+	    collected[120] = arg120;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg121 is ExcelMissing))) {
-	    monster[121] = arg121;
+	    collected[121] = arg121;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg122 is ExcelMissing))) {
-	    monster[122] = arg122;
+	    collected[122] = arg122;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg123 is ExcelMissing))) {
-	    monster[123] = arg123;
+	    collected[123] = arg123;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg124 is ExcelMissing))) {
-	    monster[124] = arg124;
+	    collected[124] = arg124;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg125 is ExcelMissing))) {
-	    monster[125] = arg125;
+	    collected[125] = arg125;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg126 is ExcelMissing))) {
-	    monster[126] = arg126;
+	    collected[126] = arg126;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg127 is ExcelMissing))) {
-	    monster[127] = arg127;
+	    collected[127] = arg127;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg128 is ExcelMissing))) {
-	    monster[128] = arg128;
+	    collected[128] = arg128;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg129 is ExcelMissing))) {
-	    monster[129] = arg129;
+	    collected[129] = arg129;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg130 is ExcelMissing))) {
-	    monster[130] = arg130;
+	    collected[130] = arg130;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg131 is ExcelMissing))) {
-	    monster[131] = arg131;
+	    collected[131] = arg131;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg132 is ExcelMissing))) {
-	    monster[132] = arg132;
+	    collected[132] = arg132;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg133 is ExcelMissing))) {
-	    monster[133] = arg133;
+	    collected[133] = arg133;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg134 is ExcelMissing))) {
-	    monster[134] = arg134;
+	    collected[134] = arg134;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg135 is ExcelMissing))) {
-	    monster[135] = arg135;
+	    collected[135] = arg135;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg136 is ExcelMissing))) {
-	    monster[136] = arg136;
+	    collected[136] = arg136;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg137 is ExcelMissing))) {
-	    monster[137] = arg137;
+	    collected[137] = arg137;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg138 is ExcelMissing))) {
-	    monster[138] = arg138;
+	    collected[138] = arg138;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg139 is ExcelMissing))) {
-	    monster[139] = arg139;
+	    collected[139] = arg139;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg140 is ExcelMissing))) {
-	    monster[140] = arg140;
+	    collected[140] = arg140;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg141 is ExcelMissing))) {
-	    monster[141] = arg141;
+	    collected[141] = arg141;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg142 is ExcelMissing))) {
-	    monster[142] = arg142;
+	    collected[142] = arg142;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg143 is ExcelMissing))) {
-	    monster[143] = arg143;
+	    collected[143] = arg143;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg144 is ExcelMissing))) {
-	    monster[144] = arg144;
+	    collected[144] = arg144;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg145 is ExcelMissing))) {
-	    monster[145] = arg145;
+	    collected[145] = arg145;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg146 is ExcelMissing))) {
-	    monster[146] = arg146;
+	    collected[146] = arg146;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg147 is ExcelMissing))) {
-	    monster[147] = arg147;
+	    collected[147] = arg147;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg148 is ExcelMissing))) {
-	    monster[148] = arg148;
+	    collected[148] = arg148;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg149 is ExcelMissing))) {
-	    monster[149] = arg149;
+	    collected[149] = arg149;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg150 is ExcelMissing))) {
-	    monster[150] = arg150;
+	    collected[150] = arg150;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg151 is ExcelMissing))) {
-	    monster[151] = arg151;
+	    collected[151] = arg151;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg152 is ExcelMissing))) {
-	    monster[152] = arg152;
+	    collected[152] = arg152;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg153 is ExcelMissing))) {
-	    monster[153] = arg153;
+	    collected[153] = arg153;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg154 is ExcelMissing))) {
-	    monster[154] = arg154;
+	    collected[154] = arg154;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg155 is ExcelMissing))) {
-	    monster[155] = arg155;
+	    collected[155] = arg155;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg156 is ExcelMissing))) {
-	    monster[156] = arg156;
+	    collected[156] = arg156;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg157 is ExcelMissing))) {
-	    monster[157] = arg157;
+	    collected[157] = arg157;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg158 is ExcelMissing))) {
-	    monster[158] = arg158;
+	    collected[158] = arg158;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg159 is ExcelMissing))) {
-	    monster[159] = arg159;
+	    collected[159] = arg159;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg160 is ExcelMissing))) {
-	    monster[160] = arg160;
+	    collected[160] = arg160;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg161 is ExcelMissing))) {
-	    monster[161] = arg161;
+	    collected[161] = arg161;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg162 is ExcelMissing))) {
-	    monster[162] = arg162;
+	    collected[162] = arg162;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg163 is ExcelMissing))) {
-	    monster[163] = arg163;
+	    collected[163] = arg163;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg164 is ExcelMissing))) {
-	    monster[164] = arg164;
+	    collected[164] = arg164;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg165 is ExcelMissing))) {
-	    monster[165] = arg165;
+	    collected[165] = arg165;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg166 is ExcelMissing))) {
-	    monster[166] = arg166;
+	    collected[166] = arg166;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg167 is ExcelMissing))) {
-	    monster[167] = arg167;
+	    collected[167] = arg167;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg168 is ExcelMissing))) {
-	    monster[168] = arg168;
+	    collected[168] = arg168;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg169 is ExcelMissing))) {
-	    monster[169] = arg169;
+	    collected[169] = arg169;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg170 is ExcelMissing))) {
-	    monster[170] = arg170;
+	    collected[170] = arg170;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg171 is ExcelMissing))) {
-	    monster[171] = arg171;
+	    collected[171] = arg171;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg172 is ExcelMissing))) {
-	    monster[172] = arg172;
+	    collected[172] = arg172;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg173 is ExcelMissing))) {
-	    monster[173] = arg173;
+	    collected[173] = arg173;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg174 is ExcelMissing))) {
-	    monster[174] = arg174;
+	    collected[174] = arg174;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg175 is ExcelMissing))) {
-	    monster[175] = arg175;
+	    collected[175] = arg175;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg176 is ExcelMissing))) {
-	    monster[176] = arg176;
+	    collected[176] = arg176;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg177 is ExcelMissing))) {
-	    monster[177] = arg177;
+	    collected[177] = arg177;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg178 is ExcelMissing))) {
-	    monster[178] = arg178;
+	    collected[178] = arg178;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg179 is ExcelMissing))) {
-	    monster[179] = arg179;
+	    collected[179] = arg179;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg180 is ExcelMissing))) {
-	    monster[180] = arg180;
+	    collected[180] = arg180;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg181 is ExcelMissing))) {
-	    monster[181] = arg181;
+	    collected[181] = arg181;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg182 is ExcelMissing))) {
-	    monster[182] = arg182;
+	    collected[182] = arg182;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg183 is ExcelMissing))) {
-	    monster[183] = arg183;
+	    collected[183] = arg183;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg184 is ExcelMissing))) {
-	    monster[184] = arg184;
+	    collected[184] = arg184;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg185 is ExcelMissing))) {
-	    monster[185] = arg185;
+	    collected[185] = arg185;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg186 is ExcelMissing))) {
-	    monster[186] = arg186;
+	    collected[186] = arg186;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg187 is ExcelMissing))) {
-	    monster[187] = arg187;
+	    collected[187] = arg187;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg188 is ExcelMissing))) {
-	    monster[188] = arg188;
+	    collected[188] = arg188;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg189 is ExcelMissing))) {
-	    monster[189] = arg189;
+	    collected[189] = arg189;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg190 is ExcelMissing))) {
-	    monster[190] = arg190;
+	    collected[190] = arg190;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg191 is ExcelMissing))) {
-	    monster[191] = arg191;
+	    collected[191] = arg191;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg192 is ExcelMissing))) {
-	    monster[192] = arg192;
+	    collected[192] = arg192;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg193 is ExcelMissing))) {
-	    monster[193] = arg193;
+	    collected[193] = arg193;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg194 is ExcelMissing))) {
-	    monster[194] = arg194;
+	    collected[194] = arg194;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg195 is ExcelMissing))) {
-	    monster[195] = arg195;
+	    collected[195] = arg195;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg196 is ExcelMissing))) {
-	    monster[196] = arg196;
+	    collected[196] = arg196;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg197 is ExcelMissing))) {
-	    monster[197] = arg197;
+	    collected[197] = arg197;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg198 is ExcelMissing))) {
-	    monster[198] = arg198;
+	    collected[198] = arg198;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg199 is ExcelMissing))) {
-	    monster[199] = arg199;
+	    collected[199] = arg199;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg200 is ExcelMissing))) {
-	    monster[200] = arg200;
+	    collected[200] = arg200;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg201 is ExcelMissing))) {
-	    monster[201] = arg201;
+	    collected[201] = arg201;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg202 is ExcelMissing))) {
-	    monster[202] = arg202;
+	    collected[202] = arg202;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg203 is ExcelMissing))) {
-	    monster[203] = arg203;
+	    collected[203] = arg203;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg204 is ExcelMissing))) {
-	    monster[204] = arg204;
+	    collected[204] = arg204;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg205 is ExcelMissing))) {
-	    monster[205] = arg205;
+	    collected[205] = arg205;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg206 is ExcelMissing))) {
-	    monster[206] = arg206;
+	    collected[206] = arg206;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg207 is ExcelMissing))) {
-	    monster[207] = arg207;
+	    collected[207] = arg207;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg208 is ExcelMissing))) {
-	    monster[208] = arg208;
+	    collected[208] = arg208;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg209 is ExcelMissing))) {
-	    monster[209] = arg209;
+	    collected[209] = arg209;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg210 is ExcelMissing))) {
-	    monster[210] = arg210;
+	    collected[210] = arg210;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg211 is ExcelMissing))) {
-	    monster[211] = arg211;
+	    collected[211] = arg211;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg212 is ExcelMissing))) {
-	    monster[212] = arg212;
+	    collected[212] = arg212;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg213 is ExcelMissing))) {
-	    monster[213] = arg213;
+	    collected[213] = arg213;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg214 is ExcelMissing))) {
-	    monster[214] = arg214;
+	    collected[214] = arg214;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg215 is ExcelMissing))) {
-	    monster[215] = arg215;
+	    collected[215] = arg215;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg216 is ExcelMissing))) {
-	    monster[216] = arg216;
+	    collected[216] = arg216;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg217 is ExcelMissing))) {
-	    monster[217] = arg217;
+	    collected[217] = arg217;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg218 is ExcelMissing))) {
-	    monster[218] = arg218;
+	    collected[218] = arg218;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg219 is ExcelMissing))) {
-	    monster[219] = arg219;
+	    collected[219] = arg219;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg220 is ExcelMissing))) {
-	    monster[220] = arg220;
+	    collected[220] = arg220;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg221 is ExcelMissing))) {
-	    monster[221] = arg221;
+	    collected[221] = arg221;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg222 is ExcelMissing))) {
-	    monster[222] = arg222;
+	    collected[222] = arg222;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg223 is ExcelMissing))) {
-	    monster[223] = arg223;
+	    collected[223] = arg223;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg224 is ExcelMissing))) {
-	    monster[224] = arg224;
+	    collected[224] = arg224;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg225 is ExcelMissing))) {
-	    monster[225] = arg225;
+	    collected[225] = arg225;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg226 is ExcelMissing))) {
-	    monster[226] = arg226;
+	    collected[226] = arg226;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg227 is ExcelMissing))) {
-	    monster[227] = arg227;
+	    collected[227] = arg227;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg228 is ExcelMissing))) {
-	    monster[228] = arg228;
+	    collected[228] = arg228;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg229 is ExcelMissing))) {
-	    monster[229] = arg229;
+	    collected[229] = arg229;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg230 is ExcelMissing))) {
-	    monster[230] = arg230;
+	    collected[230] = arg230;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg231 is ExcelMissing))) {
-	    monster[231] = arg231;
+	    collected[231] = arg231;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg232 is ExcelMissing))) {
-	    monster[232] = arg232;
+	    collected[232] = arg232;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg233 is ExcelMissing))) {
-	    monster[233] = arg233;
+	    collected[233] = arg233;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg234 is ExcelMissing))) {
-	    monster[234] = arg234;
+	    collected[234] = arg234;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg235 is ExcelMissing))) {
-	    monster[235] = arg235;
+	    collected[235] = arg235;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg236 is ExcelMissing))) {
-	    monster[236] = arg236;
+	    collected[236] = arg236;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg237 is ExcelMissing))) {
-	    monster[237] = arg237;
+	    collected[237] = arg237;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg238 is ExcelMissing))) {
-	    monster[238] = arg238;
+	    collected[238] = arg238;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg239 is ExcelMissing))) {
-	    monster[239] = arg239;
+	    collected[239] = arg239;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg240 is ExcelMissing))) {
-	    monster[240] = arg240;
+	    collected[240] = arg240;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg241 is ExcelMissing))) {
-	    monster[241] = arg241;
+	    collected[241] = arg241;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg242 is ExcelMissing))) {
-	    monster[242] = arg242;
+	    collected[242] = arg242;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg243 is ExcelMissing))) {
-	    monster[243] = arg243;
+	    collected[243] = arg243;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg244 is ExcelMissing))) {
-	    monster[244] = arg244;
+	    collected[244] = arg244;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg245 is ExcelMissing))) {
-	    monster[245] = arg245;
+	    collected[245] = arg245;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg246 is ExcelMissing))) {
-	    monster[246] = arg246;
+	    collected[246] = arg246;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg247 is ExcelMissing))) {
-	    monster[247] = arg247;
+	    collected[247] = arg247;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg248 is ExcelMissing))) {
-	    monster[248] = arg248;
+	    collected[248] = arg248;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg249 is ExcelMissing))) {
-	    monster[249] = arg249;
+	    collected[249] = arg249;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg250 is ExcelMissing))) {
-	    monster[250] = arg250;
+	    collected[250] = arg250;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg251 is ExcelMissing))) {
-	    monster[251] = arg251;
+	    collected[251] = arg251;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
 	  if (niladic == false && (!(arg252 is ExcelMissing))) {
-	    monster[252] = arg252;
+	    collected[252] = arg252;
 	    numArgs++;
 	  } else {
 	    niladic = true;
 	  }
-	  // The last argument fills monster[253] and brings numArgs to its maximum of 254.
+	  // The last argument fills collected[253] and brings numArgs to its maximum of 254.
 	  if (niladic == false && (!(arg253 is ExcelMissing))) {
-	    monster[253] = arg253;
+	    collected[253] = arg253;
 	    numArgs++;
 	  } else {
 	    niladic = true;
@@ -1841,7 +1841,7 @@ namespace CalriBex {
 	  // picked, each with equal chance. With three values collected, indices 0, 1 and 2 each come
 	  // up a third of the time. Repeated values are not merged, so (5, 5, 7) yields 5 two times in
 	  // three. When numArgs is 0, nothing was collected and the result is #VALUE!.
-	  value = numArgs == 0 ? (object)err : monster[r.Next(numArgs)];
+	  value = numArgs == 0 ? err : collected[r.Next(numArgs)];
 	} catch { value = err; }
       } else { return ExcelError.ExcelErrorName; }
       // The result is either the picked argument exactly as Excel-DNA passed it in, with no
