@@ -113,8 +113,8 @@ namespace CalriBex
                 // Excel-DNA passes the range as a two-dimensional array of cell values. The first
                 // dimension is rows and the second is columns, and a single cell arrives as a 1 by
                 // 1 array.
-                int rows = (int)rangereference.GetLength(0);
-                int cols = (int)rangereference.GetLength(1);
+                int rows = rangereference.GetLength(0);
+                int cols = rangereference.GetLength(1);
                 // Next(n) returns 0 to n-1, so the row and column are always valid indices. Every
                 // cell has the same chance of being picked; for a 3 by 2 range each cell has a 1
                 // in 6 chance.

@@ -91,7 +91,7 @@ namespace CalriBex
                     // #N/A survives to the return in two cases. Either no pair matched and no
                     // default was given, or the pair that ended the scan had both its value and
                     // its result blank.
-                    object rtn = (ExcelError)ExcelError.ExcelErrorNA;
+                    object rtn = ExcelError.ExcelErrorNA;
                     // testWasTrue is the stop flag. Every later block begins with !testWasTrue, so
                     // once the flag is set nothing after it can change rtn. It is set on a match
                     // and also on the first pair whose result is blank.
@@ -123,7 +123,7 @@ namespace CalriBex
                         {
                             // This is the same #VALUE! the catch returns, so the caller cannot
                             // tell this case apart from a comparison that threw.
-                            rtn = (ExcelError)ExcelError.ExcelErrorValue;
+                            rtn = ExcelError.ExcelErrorValue;
                         }
                     }
 
@@ -2768,13 +2768,13 @@ namespace CalriBex
                     // with no result, or the initial #N/A.
                     return rtn;
                 }
-                catch { return (ExcelError)ExcelError.ExcelErrorValue; }
+                catch { return ExcelError.ExcelErrorValue; }
             }
             else
             {
                 // Reached only when expired is true and licensed is false. No argument is examined
                 // in this case.
-                return (ExcelError)ExcelError.ExcelErrorName;
+                return ExcelError.ExcelErrorName;
             }
         }
     }
