@@ -12,7 +12,7 @@ namespace CalriBex
         , HelpTopic = "https://help.example/help-support/excel-function-reference/excel-randomizer/pwrmaybe/")]
         public static object pwrMAYBE(
         [ExcelArgument(Name = "Value1", Description = "a value or expression that evaluates to true or false")] bool reference1,
-        [ExcelArgument(Name = "Value2", Description = "a value or expression that evaluates to true or false")] bool referece2,
+        [ExcelArgument(Name = "Value2", Description = "a value or expression that evaluates to true or false")] bool reference2,
         [ExcelArgument(Name = "Probability", Description = "a value between 0 and 100 (inclusive)")] double likelihood = 50)
         {
             // Still runs after the trial has expired if a licence is present; otherwise the cell
@@ -22,33 +22,23 @@ namespace CalriBex
                 try
                 {
                     //if first 2 ref are not true, return false
-                    if (!reference1 || !referece2)
+                    if (!reference1 || !reference2)
                         return false;
 
                     //convert #
                     likelihood = likelihood / 100;
 
-                    string retVal = "FALSE";
                     //random class
-                    System.Random r2 = new System.Random(Convert.ToInt32(Guid.NewGuid().ToString().Substring(0, 8), 16));
+                    System.Random random = new System.Random(Convert.ToInt32(Guid.NewGuid().ToString().Substring(0, 8), 16));
 
                     // NextDouble is in [0,1), so the sum reaches 1 with probability equal to
                     // likelihood. For example, 30 becomes 0.3 and gives TRUE when the draw is 0.7
                     // or more, about 30% of the time. At 100 the result is always TRUE and at 0 it
                     // is never TRUE. Values above 100 act like 100, and values below 0 act like 0.
-                    double roll = r2.NextDouble() + likelihood;
-
-                    if (roll >= 1)
-                    {
-                        retVal = "TRUE";
-                    }
-                    else
-                    {
-                        retVal = "FALSE";
-                    }
+                    double roll = random.NextDouble() + likelihood;
 
                     // The result is returned as a boolean, as on the path above.
-                    return retVal == "TRUE";
+                    return roll >= 1;
                 }
                 catch
                 {
