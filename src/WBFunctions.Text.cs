@@ -18,8 +18,8 @@ namespace CalriBex
         [ExcelFunction(Name = "pwrSENTIMENT", Description = "pwrSENTIMENT returns a value between 1 and -1 providing an indication of the overall sentiment of the text. Closer to 0 is neutral.", Category = "QuanoRex", HelpTopic = "https://help.example/help-support/excel-function-reference/excel-text-analyzer/pwrsentiment/")]
         public static object pwrSENTIMENT(
             [ExcelArgument(Description = "the text to be evaluated")] string text,
-            [ExcelArgument(Name = "[positivetext | FILEPATH]", Description = "pipe-separated terms or phrases, or path to XML file")] string pos_flag = "",
-            [ExcelArgument(Name = "[negativetext | FILEPATH]", Description = "pipe-separated terms or phrases, or path to XML file")] string neg_file = "",
+            [ExcelArgument(Name = "[positivetext | FILEPATH]", Description = "pipe-separated terms or phrases, or path to XML file")] string positivetext = "",
+            [ExcelArgument(Name = "[negativetext | FILEPATH]", Description = "pipe-separated terms or phrases, or path to XML file")] string negativetext = "",
             [ExcelArgument(Name = "[neutraltext]", Description = "pipe-separated terms or phrases")] string neutral = "")
         {
             // The function works while the trial has not expired, or at any time once licensed.
@@ -29,7 +29,7 @@ namespace CalriBex
                 // These patterns are unanchored and have no word boundaries, so a term counts
                 // wherever it appears inside a fragment. The (?=(...)) wrapper here is a
                 // lookahead, so IsMatch only needs the term to occur somewhere.
-                string intensePositve = "(?=(delight|best|sweet|woohoo|super|cool|love|great|awesome|rocks|:-\\)|:\\)|;-\\)|;\\)|:D|8-\\)|8\\)|:\\^\\)|;\\^\\)|art|attractive|award|awarded|awards|award winning|awesome|awesome!|awestruck|best|beste|bestest|bestfriend|bestie|bestselling|better|biggest|bliss|bonus|bright|brilliant|buddy|capable|celebrate|celebrating|celebration|certain|certainly|championship|charming|cheaper|cheapest|classy|clean|clear|clearly|clever|comforting|compatible|complete|confident|cool|correct|creative|creativity|cute|cute|dad|daddy|darling|decent|do|dream|easily|electrifying|enjoyable|enjoyed|entertaining|excited|excited!|fabulous|fantastic|genius|genuine|good|gots|great|groovy|handy|happy|high|highly|high performance|hope|hot|hugs|hurry|important|impressive|improvements|incredible|innovative|innovator|inperson|inspired|inspiring|intelligent|interesting|kudos|largest|like|live|loaded|outstanding|over|overpower|perfect|perfection|perfectly|performance|popular|priceless|prized|quality|recommendation|recommend|rocks|safe|satisfied|secure|sensitive|slam|dunk|slick|smart|solid|successful|thx|wow|ya!))";
+                string intensePositive = "(?=(delight|best|sweet|woohoo|super|cool|love|great|awesome|rocks|:-\\)|:\\)|;-\\)|;\\)|:D|8-\\)|8\\)|:\\^\\)|;\\^\\)|art|attractive|award|awarded|awards|award winning|awesome|awesome!|awestruck|best|beste|bestest|bestfriend|bestie|bestselling|better|biggest|bliss|bonus|bright|brilliant|buddy|capable|celebrate|celebrating|celebration|certain|certainly|championship|charming|cheaper|cheapest|classy|clean|clear|clearly|clever|comforting|compatible|complete|confident|cool|correct|creative|creativity|cute|cute|dad|daddy|darling|decent|do|dream|easily|electrifying|enjoyable|enjoyed|entertaining|excited|excited!|fabulous|fantastic|genius|genuine|good|gots|great|groovy|handy|happy|high|highly|high performance|hope|hot|hugs|hurry|important|impressive|improvements|incredible|innovative|innovator|inperson|inspired|inspiring|intelligent|interesting|kudos|largest|like|live|loaded|outstanding|over|overpower|perfect|perfection|perfectly|performance|popular|priceless|prized|quality|recommendation|recommend|rocks|safe|satisfied|secure|sensitive|slam|dunk|slick|smart|solid|successful|thx|wow|ya!))";
                 string positive = "\\S*(wonderful|proud|right|correct|fun|happy|happily|joy|glad|phat|strong|hot|eager|able|win|neat|celebrate|innovative|more|flip|ok|like|nice|good|sweet|kind|smart|accurate|affirmation|aha|amazed|amazement|amazing|appealing|applaud|are|accept|acceptable|accepted|actively|aesthetic|alright|ambitious|announcement|announces|announcing|answered|anyday|automatically|available|average|avg|babe|babe|badass|believable|believe|believes|benefit|benefits|beyond|bien|big|bigger|birthday|bless|brandnew|buenas|bullet|capabilities|carefully|charge|cheers|cheers|chocolatey|cleaner|collaborate|comfort|comfortable|comfortably|coming|commence|committed|compatibility|completed|confirmed|connect|continues|continuing|conversion|could|courage|dance|dancing|data|deal|deals|deserve|design|desire|diamond|discount|diverse|done|doubling|dream|early|ease|easy|effective|efficiency|efficient|elegant|elite|emotional|employed|empowerment|enable|endorsed|enhanced|enjoy|enjoying|ensure|entertainment|everyone|exact|excelente|excellent|excitement|exciting|expected|experience|expert|explain|explaining|explains|extending|fair|familiar|famous|fan|fangirled|fans|fast|faster|fav|fave|favorite|fine|finish|fixed|fixing|fluent|follow|forthcoming|fortune|found|fox|foxy|freind|funniest|funny|german|give|giveaway|gives|giving|glorious|glory|haha|handmade|on|happier|happiest|happily|happiness|hilarious|hit|holy|honest|honor|honored|hopefully|hopes|hoping|humble|hurrah|imagine|include|increase|inexpensive|information|initiative|memory|innovate|innovation|install|integrated|integration|interest|interested|invention|invite|jammin|jamming|jesus|join|joined|joining|joins|joy|jump|keep|key|kick|kicks|kinda|king|kiss|kk|know|known|kool|large|latest|laugh|lavish|lean|leap|learn|legend|legit|legitimate|lift|lol|lolol|lololol|look|lool|love|lowcost|luckily|lucky|major|man|many|like|miracle|more|much|must|neat|need|news|next generation|nice|now|offers|often|ok|okay|ooo|opportunity|paradise|pass|passed|passion|passionate|paying|peace|perceptive|perform|performs|perks|phenom|play|plus|polite|poppy|pops|possible|possibly|potential|potentially|powerful|practical|prayer|predictible|premier|premium|prestige|pretty|private|prize|pro|probably|proceeds|productive|professional|proficient|profit|progress|project|promise|proper|protect|proud|published|qualified|quick|quiet|quoted|rank|rapid|really|real|realxing|recent|rechargeable|recover|reimagined|reliable|renew|renewal|resolve|resulted|rich|right|rising|runs|rush|sacred|saint|sale|same|satisfactory|serious|sex|sexy|silent|silently|simplify|simply|sociable|social|sold|special|specifically|speed|stability|stable|standard|star|success|sunny|super|superior|supported|supports|supreme|surprised|surprisingly|sweet|talent|talented|tasty|teacher|teaching|tested|thankful|thanks|thoroughly|free|tribute|ubiquitous|united|unlimited|verified|victory|vogue|welcome|will|winking|winner|winners|winning|wise|wisely|wish|working|works|worth|worthy|wowzers|ya|yaay|yea|yeah|yeah|yes|yup)";
                 string intenseNegative = "\\S*(kill|lies|weasel|not happy|sarcasm|fuck|fuckn|fool|flippin|dammit|damn it|damn|sucks|shit|crap|piece of crap|not cool|not pleased|don't like|do not like|not a happy camper|don't trust|not fair|not right|not great|not good|isn't good|piece of shit|hate|:-\\(|:\\(|:\\^\\(|;-\\(|;\\(|:-b|:-p|;-b|;-p|:-o|;o|:o|;-o|:\\||:-\\|:^\\|:\\[|:-\\[|afraid|alarming|anger|angry|annoyed|annoying|antics|anxiety|argh|awful|awkward|bankrupt|banned|bashing|bastard|bored|boring|breakup|bug|clueless|collapse,|complain|complaint|complex|complicated|concerned|corrupt|crap|crash|crime|crisis|criticism|cruel|damm|damn|dangerous|dead|deadly|death|debate|deceptive|defamation|disagree|disappointed|disappointing|disgusting|disturb|divisive|downgrading|dumb|fail|frustrating|fuck|fuck off|fucks|headache|hell|hopeless|horrible|horrid|horrific|idiot|idiotic|incompetence|inferior|lame|motherfuckers|negative|neglected|offensive|omfg|omg|outrageous|pathetic|pissed|ridiculous|sad|screwed|shit|sorry|spam|stuck|stupid|stupidity|ugh|useless|worrisome|worthless)";
                 string negative = "\\S*(boycott|denies|deny|accused|doof|dork|dumass|dumbass|ass|fanboy|jackass|crushed|weak|cant|can't|stuck|heartless|taken|dies|scam|phish|slow|ruin|stink|annoy|lacking|not ok|no thanks|unhappy|disappointed|dislike|struggle|aah|abdication|abomination|absurd|abuse|abusive|abysmal|accident|added|addict|affect|against|aging|ahh|ahhhh|ahhhhh|alone|ambush|apocalypse|apologize|apology|argue|arrested|arse|artificial|ass|assault|asses|asshole|attack|audacity|average|b*tch!|b*tches|bad|bad attitude|bad|badly|bar|befuddlement|benedict|big brother|bill|bitch|bizarre|blame|bled|bleeding|blind|block|bloody|blotter|blown|boo|boot|booted|booting|bootleg|boredom|break|broke|bum|bungled|burglar|bust,|busted|but|butt|cad,|cancer|cancerous|cannot|cap|chain|cheap|cheat|choke-|clash|con|concern|concerns|conflict|confused|confusing|confusion,|console|conspiracy|controversy|correction|cough|crack|crackdown|crazy|criticize|cry|culprit|curse|damage|damnation|deadlock|debts|defence|defend|demand|depressed|depressing|depression|despite|destroy|deteriorating|die|disable|disappearing|disappointment|disconnected|disconnects|disease|dishonest|dishonored|dismisses|distracted|distracting|distractions|distracts|dodge|dodgy|doesnt|doesn't|dogma|dominated|dont|don't|doom|dope|dork|dorner|downgrade|dragged|dreading|droning|drubbing|drunk|dunno|embarrass|embarrassing|end|ending|escalated|escalations|evil|exhausting|expensive|expires|explode|fag|faggot|fake|fall|fat|fear|fight|filth|fire|foolish|forced|forcing|fragile|fraud|freak|friggin|fright|frikin|fucked|fucker|fuckin|fucking|fugitive|fumbled|fume|furious|gasp|glaucoma|gliches|godawful|goofing|greasy|grim|grumpy|gun|habit|hacks|hangover|harassed|haunt|havent|haven't|help|hideous|hijacks|hog|homeless|hot-air|icky|ignorance|ignorant|incapable|inconsistencies|inconvenience|infamous|inflated|insane|insanity|insecure|insecurity|insult|isnt|isn't|issue|jail|jealous|junk|kill|knotting|lag|last|late|lawsuit|layoffs|lazy|least|loathe|loathing|lonely|loose|lose|loss|lurk|madness|mal|malware|mandates|mess|miserably|missing|mistake|moaning|monster|murder|nasty|naughty|nervous|nigga|no|non|none|nonsense|noob|nope|obsessed|off|offense|ominous|opposed|ouch|out|outage|overblown|overcome|overdue|overload|overused|pervert|piss|poorly|porn|prejudice|pressure|prey|pricey|problem|profane|punch|punish|pushing|quits|rage|raging|remedial|remove|removed|repair|resignation|resigns|resistance|restriction|retreat|revenge|rift|risk|rookie|rough|rubbish|rude|ruin|sabotaging|scam|scar|scary|scratch|scream|scroogled|scumbag|selfish|shitface|shock|shoots|shouldn't|shout|shut|sick|sigh|sinister|skip|slacker|slagging|slap|slave|sleepy|slow|smell|smelly|stingy|stop|strain|strange|stress|suck|sue|suicidal|suspect|swear|takedown|tax|termination|terrible|terror|terrorism|theft|threat|toxic|travesty|unacceptable|unavailable|unbelievable|uncontrollable|underestimated|unemployment|unfair|unfortunate|uninspiring|unknown|unlockable|unpopular|unprepared|unproductive|unreadable|unreal|unrealistic|unreasonably|unreliable|unsatisfactory|unsecured|unsnapping|unsociable|unsuccessful|unsuitable|untrue|unusable|unveiled|unwrap|violence|virus|void|wanker|warn|warning|warnings|wicked|windy|wont|won't|wouldnt|wouldn't|wrong|wtf|yell|yuck)";
@@ -51,13 +51,13 @@ namespace CalriBex
                 {
                     // The exact text "FILEPATH" in the positive argument switches to file mode. In
                     // that mode the negative argument holds the XML file path instead of terms.
-                    if (string.Equals(pos_flag, "FILEPATH"))
+                    if (string.Equals(positivetext, "FILEPATH"))
                     {
                         try
                         {
                             // The reader walks the whole document. Each recognised element name
                             // fills one list from the text node that follows its start tag.
-                            using (XmlReader reader = XmlReader.Create(neg_file))
+                            using (XmlReader reader = XmlReader.Create(negativetext))
                             {
                                 while (reader.Read())
                                 {
@@ -121,40 +121,40 @@ namespace CalriBex
                         if (!String.IsNullOrEmpty(neutral)) { phrase = @"\S*(" + neutral + ")"; }
                         // In term mode the caller's negative list is scored as strong negative, at
                         // -3.
-                        if (!String.IsNullOrEmpty(neg_file)) { negative_intense = @"\S*(" + neg_file + ")"; }
+                        if (!String.IsNullOrEmpty(negativetext)) { negative_intense = @"\S*(" + negativetext + ")"; }
                         // In term mode the caller's positive list is scored as strong positive, at
                         // +3.
-                        if (!String.IsNullOrEmpty(pos_flag)) { positive_intense = @"\S*(" + pos_flag + ")"; }
+                        if (!String.IsNullOrEmpty(positivetext)) { positive_intense = @"\S*(" + positivetext + ")"; }
                     }
                     #endregion
                     #region score calculation
-                    Regex zz = new Regex(splitter, RegexOptions.IgnoreCase);
+                    Regex regex = new Regex(splitter, RegexOptions.IgnoreCase);
                     // The text is lower-cased so that the lower-case built-in lists match. The
                     // lists below run without IgnoreCase.
-                    foreach (Match m in zz.Matches(text.ToLower()))
+                    foreach (Match m in regex.Matches(text.ToLower()))
                     {
-                        GroupCollection gc = m.Groups;
+                        GroupCollection groups = m.Groups;
                         // Group 0 is the zero-width match itself and is always empty. Groups from
                         // alternatives that did not take part are also empty, and the length test
                         // below drops both.
-                        for (int i = 0; i < gc.Count; i++)
+                        for (int i = 0; i < groups.Count; i++)
                         {
                             // Only non-blank captures count toward numwords, so text made only of
                             // spaces gives no fragments.
-                            if (gc[i].ToString().Trim().Length > 0)
+                            if (groups[i].ToString().Trim().Length > 0)
                             {
                                 numwords++;
                                 // The tests are independent, not exclusive. One fragment can
                                 // collect several weights, for example +2 and +1 when a term sits
                                 // in both built-in positive lists.
-                                if (!String.IsNullOrEmpty(positive_intense) && System.Text.RegularExpressions.Regex.IsMatch(gc[i].ToString().Trim(), positive_intense)) { iscore += 3.0f; }
-                                if (System.Text.RegularExpressions.Regex.IsMatch(gc[i].ToString().Trim(), intensePositve)) { iscore += 2.00f; }
-                                if (System.Text.RegularExpressions.Regex.IsMatch(gc[i].ToString().Trim(), positive)) { iscore += 1.00f; }
-                                if (!String.IsNullOrEmpty(positive_mild) && System.Text.RegularExpressions.Regex.IsMatch(gc[i].ToString().Trim(), positive_mild)) { iscore += 2.0f; }
-                                if (!String.IsNullOrEmpty(negative_intense) && System.Text.RegularExpressions.Regex.IsMatch(gc[i].ToString().Trim(), negative_intense)) { iscore -= 3.00f; }
-                                if (System.Text.RegularExpressions.Regex.IsMatch(gc[i].ToString().Trim(), intenseNegative)) { iscore -= 2.00f; }
-                                if (!String.IsNullOrEmpty(negative_mild) && System.Text.RegularExpressions.Regex.IsMatch(gc[i].ToString().Trim(), negative_mild)) { iscore -= 2.00f; }
-                                if (System.Text.RegularExpressions.Regex.IsMatch(gc[i].ToString().Trim(), negative)) { iscore -= 1.00f; }
+                                if (!String.IsNullOrEmpty(positive_intense) && System.Text.RegularExpressions.Regex.IsMatch(groups[i].ToString().Trim(), positive_intense)) { iscore += 3.0f; }
+                                if (System.Text.RegularExpressions.Regex.IsMatch(groups[i].ToString().Trim(), intensePositive)) { iscore += 2.00f; }
+                                if (System.Text.RegularExpressions.Regex.IsMatch(groups[i].ToString().Trim(), positive)) { iscore += 1.00f; }
+                                if (!String.IsNullOrEmpty(positive_mild) && System.Text.RegularExpressions.Regex.IsMatch(groups[i].ToString().Trim(), positive_mild)) { iscore += 2.0f; }
+                                if (!String.IsNullOrEmpty(negative_intense) && System.Text.RegularExpressions.Regex.IsMatch(groups[i].ToString().Trim(), negative_intense)) { iscore -= 3.00f; }
+                                if (System.Text.RegularExpressions.Regex.IsMatch(groups[i].ToString().Trim(), intenseNegative)) { iscore -= 2.00f; }
+                                if (!String.IsNullOrEmpty(negative_mild) && System.Text.RegularExpressions.Regex.IsMatch(groups[i].ToString().Trim(), negative_mild)) { iscore -= 2.00f; }
+                                if (System.Text.RegularExpressions.Regex.IsMatch(groups[i].ToString().Trim(), negative)) { iscore -= 1.00f; }
                             }
                         }
                     }
@@ -232,13 +232,13 @@ namespace CalriBex
                                     // The bounds test always holds inside the loop, so each kept
                                     // blank adds exactly one delimiter. With "," and A, blank, B
                                     // this gives "A,,B". A leading blank gives ",A".
-                                    if (!IgnoreEmpties && ((y + 1 <= col) || (x + 1 <= row))) { sum = sum + delimiter.ToString(); }
+                                    if (!IgnoreEmpties && ((y + 1 <= col) || (x + 1 <= row))) { sum = sum + delimiter; }
                                 }
                                 else
                                 {
                                     // FirstItem puts the delimiter only between items, never
                                     // before the first non-empty value.
-                                    if (FirstItem) { sum = sum + delimiter.ToString(); }
+                                    if (FirstItem) { sum = sum + delimiter; }
                                     sum = sum + DataArray[x, y].ToString();
                                     FirstItem = true;
                                 }
@@ -252,11 +252,11 @@ namespace CalriBex
                             {
                                 if (DataArray[x, y] is ExcelEmpty)
                                 {
-                                    if (!IgnoreEmpties && ((y + 1 <= col) || (x + 1 <= row))) { sum = sum + delimiter.ToString(); }
+                                    if (!IgnoreEmpties && ((y + 1 <= col) || (x + 1 <= row))) { sum = sum + delimiter; }
                                 }
                                 else
                                 {
-                                    if (FirstItem) { sum = sum + delimiter.ToString(); }
+                                    if (FirstItem) { sum = sum + delimiter; }
                                     sum = sum + DataArray[x, y].ToString();
                                     FirstItem = true;
                                 }
@@ -289,8 +289,8 @@ namespace CalriBex
                     string returnvalue = string.Empty;
                     // Only runs of two or more plain spaces collapse. Tabs and other whitespace
                     // are left as they are.
-                    Regex zz = new Regex(" {2,}", RegexOptions.IgnoreCase);
-                    returnvalue = zz.Replace(text, " ");
+                    Regex regex = new Regex(" {2,}", RegexOptions.IgnoreCase);
+                    returnvalue = regex.Replace(text, " ");
                     // Trim runs after collapsing, so leading and trailing space is removed
                     // whatever its length.
                     returnvalue = returnvalue.Trim();
@@ -382,7 +382,7 @@ namespace CalriBex
                     // state and zip. The part names below are used as those group names.
                     var regex = new Regex(addresspattern, RegexOptions.IgnoreCase);
                     var match = regex.Match(Text);
-                    string retunval = "";
+                    string retval = "";
                     if (match.Success)
                     {
                         // Part names match case-sensitively. An unknown name, or a part the match
@@ -390,28 +390,28 @@ namespace CalriBex
                         switch (AddressPartRequested)
                         {
                             case "pob":
-                                retunval = match.Groups[AddressPartRequested].Value;
+                                retval = match.Groups[AddressPartRequested].Value;
                                 break;
                             case "street":
-                                retunval = match.Groups[AddressPartRequested].Value;
+                                retval = match.Groups[AddressPartRequested].Value;
                                 break;
                             case "unit":
-                                retunval = match.Groups[AddressPartRequested].Value;
+                                retval = match.Groups[AddressPartRequested].Value;
                                 break;
                             case "city":
-                                retunval = match.Groups[AddressPartRequested].Value;
+                                retval = match.Groups[AddressPartRequested].Value;
                                 break;
                             case "state":
-                                retunval = match.Groups[AddressPartRequested].Value;
+                                retval = match.Groups[AddressPartRequested].Value;
                                 break;
                             case "zip":
-                                retunval = match.Groups[AddressPartRequested].Value;
+                                retval = match.Groups[AddressPartRequested].Value;
                                 break;
                             default:
-                                retunval = "";
+                                retval = "";
                                 break;
                         }
-                        return retunval;
+                        return retval;
                     }
                     else
                         return "";
@@ -445,12 +445,11 @@ namespace CalriBex
                     if (Sensitivity < 1 || Sensitivity > 6) { Sensitivity = 3; }
 
                     // calculate things
-                    double dblSensitivity = Sensitivity;
                     // This is the number of overlapping fragments of length Sensitivity. "night"
                     // with Sensitivity 2 gives 4: ni, ig, gh, ht. Text shorter than Sensitivity
                     // gives 0.
-                    int numbofcharsText1 = System.Math.Max(Text1.Length - (int)dblSensitivity + 1, 0);
-                    int numbofcharsText2 = System.Math.Max(Text2.Length - (int)dblSensitivity + 1, 0);
+                    int numbofcharsText1 = System.Math.Max(Text1.Length - Sensitivity + 1, 0);
+                    int numbofcharsText2 = System.Math.Max(Text2.Length - Sensitivity + 1, 0);
                     string[] textSegment1 = new string[numbofcharsText1];
                     string[] textSegment2 = new string[numbofcharsText2];
                     double x = 0;
@@ -462,22 +461,22 @@ namespace CalriBex
                         // With IgnoreCase, both texts are lower-cased before they are cut, so
                         // fragments compare case-insensitively.
                         for (int i = 0; i < numbofcharsText1; i++)
-                            textSegment1[i] = Text1.ToLower().Substring(i, (int)dblSensitivity);
+                            textSegment1[i] = Text1.ToLower().Substring(i, Sensitivity);
                     }
                     else
                     {
                         for (int i = 0; i < numbofcharsText1; i++)
-                            textSegment1[i] = Text1.Substring(i, (int)dblSensitivity);
+                            textSegment1[i] = Text1.Substring(i, Sensitivity);
                     }
                     if (IgnoreCase)
                     {
                         for (int i = 0; i < numbofcharsText2; i++)
-                            textSegment2[i] = Text2.ToLower().Substring(i, (int)dblSensitivity);
+                            textSegment2[i] = Text2.ToLower().Substring(i, Sensitivity);
                     }
                     else
                     {
                         for (int i = 0; i < numbofcharsText2; i++)
-                            textSegment2[i] = Text2.Substring(i, (int)dblSensitivity);
+                            textSegment2[i] = Text2.Substring(i, Sensitivity);
                     }
 
                     // compare the "fragments"
@@ -564,7 +563,7 @@ namespace CalriBex
 
                 try
                 {
-                    return s.ToString();
+                    return s;
                 }
                 catch
                 {
