@@ -162,7 +162,7 @@ namespace CalriBex
 							if (strength != -1 && (relevance * 100) >= strength)
 							{
 								// return early in a non best-match scenario
-								return (i += 1);
+								return i + 1;
 							}
 							else if (strength == -1 && bestRelevance < relevance)
 							{
@@ -173,7 +173,7 @@ namespace CalriBex
 						}
 						if (bestRelevance > 0)
 						{
-							return (bestMatchRow += 1);
+							return bestMatchRow + 1;
 						}
 						return ExcelError.ExcelErrorNA;
 					}
