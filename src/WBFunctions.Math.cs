@@ -330,7 +330,7 @@ namespace CalriBex
             // The two-letter subtractive pairs sit between the single letters so the greedy scan
             // below can take them as whole units. The scan relies on the keys being visited from
             // largest to smallest value; reordering the entries changes the results.
-            Dictionary<string, int> d = new Dictionary<string, int>()
+            Dictionary<string, int> numerals = new Dictionary<string, int>()
             {
                 {"M",   1000},
                 {"CM",   900},
@@ -356,12 +356,12 @@ namespace CalriBex
                     // Each key is consumed repeatedly while it is a prefix of the remaining text,
                     // then the scan moves on. Example: "MCMXC" gives M 1000 + CM 900 + XC 90 =
                     // 1990.
-                    foreach (KeyValuePair<string, int> val in d)
+                    foreach (KeyValuePair<string, int> numeral in numerals)
                     {
-                        for (; text.IndexOf(val.Key.ToString()) == 0; )
+                        for (; text.IndexOf(numeral.Key) == 0; )
                         {
-                            res = res + int.Parse(val.Value.ToString());
-                            text = text.Substring(val.Key.ToString().Length);
+                            res = res + numeral.Value;
+                            text = text.Substring(numeral.Key.Length);
                         }
                     }
                     // Text left over is not a numeral in order, such as "XYZ" or "IM": #VALUE!.
@@ -387,48 +387,48 @@ namespace CalriBex
                 {
                     string charmap = "0123456789ABCDEFGHIJKLMNOPQRSTUVWXYZ";
                     // 64 slots cover the longest result: a long magnitude written in base 2.
-                    int mLBuffer = 64;
+                    int bufferLength = 64;
                     if ((radix >= 2) && (radix <= 36))
                     {
-                        string retThe;
-                        int mlI;
+                        string zeros;
+                        int i;
                         // Zero is handled separately because the digit loop below would emit
                         // nothing for it.
                         if (number == 0)
                         {
-                            retThe = "0";
-                            for (mlI = 1; mlI < min_length; mlI++)
+                            zeros = "0";
+                            for (i = 1; i < min_length; i++)
                             {
-                                retThe = retThe + "0";
+                                zeros = zeros + "0";
                             }
-                            return retThe;
+                            return zeros;
                         }
-                        int charPos = mLBuffer - 1;
+                        int charPos = bufferLength - 1;
                         // Digits are produced from the magnitude, and a minus sign is added
                         // afterwards. Math.Abs throws on long.MinValue, and the catch turns that
                         // into #VALUE!.
                         long iValue = Math.Abs(number);
-                        char[] buffer = new char[mLBuffer];
+                        char[] buffer = new char[bufferLength];
                         int workDigit;
 
                         // Digits come out least significant first, so the buffer is filled from
                         // its end backwards.
                         while (iValue != 0)
                         {
-                            workDigit = (int)(iValue % (long)radix);
+                            workDigit = (int)(iValue % radix);
                             buffer[charPos--] = charmap[workDigit];
                             iValue /= radix;
                         }
                         // Only the filled tail of the buffer, from charPos + 1 to the end, forms
                         // the digit string.
-                        string baseString = new string(buffer, charPos + 1, (mLBuffer - charPos - 1));
-                        int mlJ;
+                        string baseString = new string(buffer, charPos + 1, (bufferLength - charPos - 1));
+                        int j;
                         // Zeros are padded in front of the digits and before the sign. Example:
                         // 255 in base 16 gives "FF"; with min_length 4 it gives "00FF", and -255
                         // becomes "-00FF".
                         if (baseString.Length < min_length)
                         {
-                            for (mlJ = (baseString.Length); mlJ < min_length; mlJ++)
+                            for (j = (baseString.Length); j < min_length; j++)
                             {
                                 baseString = "0" + baseString;
                             }
@@ -499,10 +499,10 @@ namespace CalriBex
                         // A character whose position in charmap is not below the radix, or that is
                         // not in charmap at all, makes the whole string invalid. Example: "G" in
                         // base 16 gives #VALUE!.
-                        if ((charmap.IndexOf(c) < radix) && (charmap.IndexOf(c) >= 0))
+                        if ((pos < radix) && (pos >= 0))
                         {
                             // Example: "FF" in base 16 gives 15*16 + 15*1 = 255.
-                            ans += charmap.IndexOf(c) * Math.Pow(radix, pow);
+                            ans += pos * Math.Pow(radix, pow);
                             pow++;
                         }
                         else
@@ -558,9 +558,9 @@ namespace CalriBex
             }
             else
             {
-                object[,] expired = new object[1, 1];
-                expired[0, 0] = ExcelError.ExcelErrorName;
-                return expired;
+                object[,] error = new object[1, 1];
+                error[0, 0] = ExcelError.ExcelErrorName;
+                return error;
             }
         }
         [ExcelFunction(Description = "pwrBITAND returns the bitwise AND of two numbers.", Category = "QuanoRex")]
@@ -1050,23 +1050,23 @@ namespace CalriBex
                 {
                     System.Globalization.Calendar cal = System.Globalization.CultureInfo.InvariantCulture.Calendar;
                     int res = 0;
-                    DateTime today;
+                    DateTime dateValue;
                     // Date text is tried first, then a spreadsheet serial number, as in pwrDAYS.
                     try
                     {
-                        today = Convert.ToDateTime(date);
+                        dateValue = Convert.ToDateTime(date);
                     }
                     catch
                     {
-                        today = DateTime.FromOADate(Convert.ToDouble(date));
+                        dateValue = DateTime.FromOADate(Convert.ToDouble(date));
                     }
                     // Weeks start on Monday, and week 1 is the first week with at least four days
                     // in the new year, the rule ISO 8601 uses for week 1. A Monday to Wednesday
                     // shares its ISO week with the Thursday after it, which GetWeekOfYear numbers
                     // right even in the last days of December.
-                    DayOfWeek day = cal.GetDayOfWeek(today);
-                    if (day >= DayOfWeek.Monday && day <= DayOfWeek.Wednesday) { today = today.AddDays(3); }
-                    res = cal.GetWeekOfYear(today, System.Globalization.CalendarWeekRule.FirstFourDayWeek, DayOfWeek.Monday);
+                    DayOfWeek day = cal.GetDayOfWeek(dateValue);
+                    if (day >= DayOfWeek.Monday && day <= DayOfWeek.Wednesday) { dateValue = dateValue.AddDays(3); }
+                    res = cal.GetWeekOfYear(dateValue, System.Globalization.CalendarWeekRule.FirstFourDayWeek, DayOfWeek.Monday);
                     return res;
                 }
                 catch
