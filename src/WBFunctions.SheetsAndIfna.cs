@@ -23,14 +23,14 @@ namespace CalriBex
                 {
                     Excel.Application objExcel = (Excel.Application)ExcelDnaUtil.Application;
                     Excel.Workbook objWorkbook = objExcel.ActiveWorkbook;
-                    List<string> WSList = new List<string>();
+                    List<string> sheetNames = new List<string>();
                     // Names are collected in workbook order, so an index in this list maps
                     // directly to a sheet position.
                     foreach (Excel.Worksheet objworksheet in objWorkbook.Worksheets)
                     {
-                        WSList.Add(objworksheet.Name);
+                        sheetNames.Add(objworksheet.Name);
                     }
-                    string[] actualSheets = WSList.ToArray();
+                    string[] actualSheets = sheetNames.ToArray();
                     if (Value is ExcelMissing)
                     {
                         // With no argument, the sheet holding the calling cell is used. This cast
@@ -42,14 +42,14 @@ namespace CalriBex
                         // "]" is kept. With no "]", IndexOf gives -1, so the start index is 0 and
                         // the whole string is kept.
                         string strshortName = strsheetName.Substring(strsheetName.IndexOf("]") + 1);
-                        var iii = 0;
-                        for (iii = 0; iii < actualSheets.Length; iii++)
+                        var index = 0;
+                        for (index = 0; index < actualSheets.Length; index++)
                         {
-                            if (actualSheets[iii].Equals(strshortName)) { break; }
+                            if (actualSheets[index].Equals(strshortName)) { break; }
                         }
                         // If no sheet name matches, the loop stops at Length and the result is #N/A.
-                        if (iii == actualSheets.Length) { return ExcelError.ExcelErrorNA; }
-                        i = iii + 1;
+                        if (index == actualSheets.Length) { return ExcelError.ExcelErrorNA; }
+                        i = index + 1;
                     }
                     else
                     {
@@ -59,13 +59,13 @@ namespace CalriBex
                             string strsheetName = (string)XlCall.Excel(XlCall.xlSheetNm, Value);
                             Value = strsheetName.Substring(strsheetName.IndexOf("]") + 1);
                         }
-                        var iii = 0;
-                        for (iii = 0; iii < actualSheets.Length; iii++)
+                        var index = 0;
+                        for (index = 0; index < actualSheets.Length; index++)
                         {
-                            if (actualSheets[iii].Equals(Value)) { break; }
+                            if (actualSheets[index].Equals(Value)) { break; }
                         }
-                        if (iii == actualSheets.Length) { return ExcelError.ExcelErrorNA; }
-                        i = iii + 1;
+                        if (index == actualSheets.Length) { return ExcelError.ExcelErrorNA; }
+                        i = index + 1;
                     }
                     return i;
                 }
@@ -104,12 +104,12 @@ namespace CalriBex
                     else
                     {
 
-                        List<string> WSList = new List<string>();
+                        List<string> sheetNames = new List<string>();
                         foreach (Excel.Worksheet objworksheet in objWorkbook.Worksheets)
                         {
-                            WSList.Add(objworksheet.Name);
+                            sheetNames.Add(objworksheet.Name);
                         }
-                        string[] actualSheets = WSList.ToArray();
+                        string[] actualSheets = sheetNames.ToArray();
 
                         int i = 0;
                         string strsheetName = (string)XlCall.Excel(XlCall.xlSheetNm, reference);
