@@ -73,8 +73,6 @@ namespace CalriBex
                     // before the loop, so they must skip the same empty cells the loop skips or
                     // the moments will not match.
                     dStDev = pwrSTDEV(DataArray, true);
-                    DataArray.GetLength(0);
-                    DataArray.GetLength(1);
                     dMean = pwrAVERAGE(DataArray);
 
                     for (int i = 0; i < DataArray.GetLength(0); i++)
@@ -250,7 +248,6 @@ namespace CalriBex
                     // Trials and both success counts are truncated toward zero before the range
                     // checks, so 10.7 trials counts as 10.
                     double _argN = Math.Truncate(argN);
-                    double _argP = argP;
                     // argS is taken as object so that argS2 can be optional. A non-numeric value
                     // makes this cast throw, which returns #N/A.
                     double _argS = Math.Truncate((double)argS);
@@ -265,13 +262,13 @@ namespace CalriBex
 
                     // A result is produced only when trials > 0, 0 ≤ p ≤ 1 and 0 ≤ s ≤ s2 ≤
                     // trials. Anything else returns null.
-                    if ((_argN > 0) && (_argP <= 1) && (_argP >= 0) && (_argS >= 0) && (_argS <= _argN) && (_argS2 >= _argS) && (_argS2 <= _argN))
+                    if ((_argN > 0) && (argP <= 1) && (argP >= 0) && (_argS >= 0) && (_argS <= _argN) && (_argS2 >= _argS) && (_argS2 <= _argN))
                     {
                         // This sums C(n,i)·p^i·(1-p)^(n-i) for i from s to s2 inclusive. For n =
                         // 3, p = 0.5 and s = 1..2, it is 3·0.125 + 3·0.125 = 0.75.
                         for (long i = (long)_argS; i <= (long)(_argS2); i++)
                             // https://support.office.com/en-us/article/BINOM-DIST-function-c5ae37b6-f39c-4be2-94c2-509a1480770c
-                            dReturn += Factorial((long)(_argN)) / (Factorial(i) * Factorial((long)(_argN) - i)) * Math.Pow(_argP, i) * Math.Pow((1F - _argP), (_argN - i));
+                            dReturn += Factorial((long)(_argN)) / (Factorial(i) * Factorial((long)(_argN) - i)) * Math.Pow(argP, i) * Math.Pow((1F - argP), (_argN - i));
 
                         return dReturn;
                     }
@@ -381,7 +378,7 @@ namespace CalriBex
                     // ConvertFromUtf32 throws for numbers outside 0 to 0x10FFFF and for the
                     // surrogate range 0xD800 to 0xDFFF, and those throws surface as #N/A. Values
                     // above 0xFFFF return a two-character string.
-                    sReturn = char.ConvertFromUtf32(Number).ToString();
+                    sReturn = char.ConvertFromUtf32(Number);
                     return sReturn;
                 }
 
@@ -419,16 +416,16 @@ namespace CalriBex
                     // An index at or past the end gives NaN, not an Excel error value.
                     if (StringValue.Length > iIndex)
                     {
-                        System.Text.Encoding e = System.Text.Encoding.Unicode;
+                        System.Text.Encoding encoding = System.Text.Encoding.Unicode;
                         // Encoding.Unicode is UTF-16 little-endian, so unit k occupies bytes 2k
                         // (low) and 2k+1 (high). For "A" those are 65 and 0, giving 65 + 0·256 =
                         // 65.
-                        byte[] ascii = e.GetBytes(StringValue);
-                        dReturn = ascii[iIndex * 2];
+                        byte[] bytes = encoding.GetBytes(StringValue);
+                        dReturn = bytes[iIndex * 2];
                         // A character outside the Basic Multilingual Plane is stored as two units,
                         // and each read here returns a single surrogate value, not the full code
                         // point.
-                        dReturn = dReturn + ascii[iIndex * 2 + 1] * 256;
+                        dReturn = dReturn + bytes[iIndex * 2 + 1] * 256;
                     }
                     else
                     {
